@@ -1,0 +1,229 @@
+using System;
+using GManager;
+using System.Windows.Forms;
+using System.Management;
+using System.Xml;
+using Microsoft.Win32;
+
+namespace GManager
+{
+    /// <summary>
+    /// Holds the settings of every ECO profile in parallel arrays. One index means the same profile
+    /// in every array, so all arrays must be sized together through GetEcoArrayMem.
+    /// </summary>
+    public class ECOUserConfig
+    {
+        //Profile ID
+        public int[] Eco_ProfileID;
+        public string[] EcoProFileClass;
+        public string[] DeviceName;
+        public bool[] ReadOnly;
+        public bool[] ProfileValid;
+
+        public bool[] WWAN;
+        public bool[] Bluetooth;
+        public bool[] TouchScreen;
+        public bool[] WLAN;
+        public bool[] LAN;
+        public bool[] ODD;
+        public int[] PowerScheme;
+        public string[] VistaPowerScheme;
+        public int[] Brightness;
+
+        public bool[] WWAN_Valid;
+        public bool[] Bluetooth_Valid;
+        public bool[] TouchScreen_Valid;
+        public bool[] WLAN_Valid;
+        public bool[] LAN_Valid;
+        public bool[] ODD_Valid;
+        public bool[] PowerScheme_Valid;
+        public bool[] Brightness_Valid;
+
+        public bool[] UModeValid;
+        public bool[] UModeEnabled;
+
+        public int CurrentProFileID;
+        public bool ECO_init;
+
+        /// <summary>
+        /// Path of the per-model default file, read from the application's startup folder.
+        /// </summary>
+        private string DefaultFile;
+
+        public ECOUserConfig()
+        {
+            DefaultFile = string.Format(Application.StartupPath + @"\ECO.XML");
+        }
+
+        /// <summary>
+        /// Reallocates every array, discarding any earlier values; it must run before any index is
+        /// used, or the arrays stay null.
+        /// </summary>
+        public void GetEcoArrayMem(int ArrayLength)
+        {
+            Eco_ProfileID = new int[ArrayLength];
+            EcoProFileClass = new string[ArrayLength];
+            DeviceName = new string[ArrayLength];
+            ReadOnly = new bool[ArrayLength];
+            ProfileValid = new bool[ArrayLength];
+            WWAN = new bool[ArrayLength];
+            Bluetooth = new bool[ArrayLength];
+            TouchScreen = new bool[ArrayLength];
+            WLAN = new bool[ArrayLength];
+            LAN = new bool[ArrayLength];
+            ODD = new bool[ArrayLength];
+            PowerScheme = new int[ArrayLength];
+            VistaPowerScheme = new string[ArrayLength];
+            Brightness = new int[ArrayLength];
+
+            WWAN_Valid = new bool[ArrayLength];
+            Bluetooth_Valid = new bool[ArrayLength];
+            TouchScreen_Valid = new bool[ArrayLength];
+            WLAN_Valid = new bool[ArrayLength];
+            LAN_Valid = new bool[ArrayLength];
+            ODD_Valid = new bool[ArrayLength];
+            PowerScheme_Valid = new bool[ArrayLength];
+            Brightness_Valid = new bool[ArrayLength];
+
+            UModeValid = new bool[ArrayLength];
+            UModeEnabled = new bool[ArrayLength];
+        }
+
+        /// <summary>
+        /// Loads the XML defaults into slot CurrentProfileIndex. The file must be shaped as ECO
+        /// VER="1.0", then Config Model=..., then Profile Name=&lt;profile class&gt;.
+        /// EcoProFileClass[CurrentProfileIndex] must already be set. Any failure, including a
+        /// missing attribute, shows the message and leaves the slot partly filled.
+        /// </summary>
+        public void GetEcoProfileDefault(string model, int CurrentProfileIndex)
+        {
+            XmlReader reader;
+            string ModelItem;
+            string SpecificationItem;
+            string ECOVersionItem;
+            string RootNode = string.Format("ECO");
+            string ECOVersionAttribute = string.Format("VER");
+            string ConfigNode = string.Format("Config");
+            string ModelAttribute = string.Format("Model");
+            string ProfileNode = string.Format("Profile");
+            string NameAttribute = string.Format("Name");
+
+            try
+            {
+                reader = XmlReader.Create(DefaultFile);
+
+                reader.MoveToContent();
+                if (reader.Name.Equals(RootNode))
+                {
+                    // The assignment inside the call only records the value being compared;
+                    // another version means nothing is loaded.
+                    if (reader.GetAttribute(ECOVersionAttribute).Equals(ECOVersionItem = "1.0"))
+                    {
+                        if (reader.ReadToDescendant(ConfigNode))
+                        {
+                            do
+                            {
+                                // Only the first Config whose Model matches is searched; the break
+                                // ends the search even if no Profile matched.
+                                if (reader.GetAttribute(ModelAttribute).Equals(ModelItem = model))
+                                {
+                                    if (reader.ReadToDescendant(ProfileNode))
+                                    {
+                                        do
+                                        {
+                                            if (reader.GetAttribute(NameAttribute).Equals(SpecificationItem = EcoProFileClass[CurrentProfileIndex]))
+                                            {
+                                                ProfileLoadDefatlt(reader.ReadSubtree(), CurrentProfileIndex);
+                                                break;
+                                            }
+                                        } while (reader.ReadToNextSibling(ProfileNode));
+                                    }
+                                    break;
+                                }
+                            } while (reader.ReadToNextSibling(ConfigNode));
+                        }
+                    }
+                }
+                // Reached only on success; when an exception is thrown the reader is not closed.
+                reader.Close();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(string.Format("{0}", ex.Message));
+            }
+        }
+
+        /// <summary>
+        /// Fills one profile slot from a Profile subtree. Defaults apply only when ProfileValid is
+        /// already true for that slot, and items missing from the XML keep their current values.
+        /// </summary>
+        private void ProfileLoadDefatlt(XmlReader reader, int indexOf)
+        {
+            if (reader.ReadToFollowing("Profile") && ProfileValid[indexOf])
+            {
+                // Only "1" enables U mode; a missing UmodeEn attribute throws, which the caller
+                // catches.
+                if (reader.GetAttribute("UmodeEn").Equals("1"))
+                    UModeEnabled[indexOf] = Convert.ToBoolean(bool.TrueString);
+                else
+                    UModeEnabled[indexOf] = Convert.ToBoolean(bool.FalseString);
+
+                if (reader.Read())
+                {
+                    do
+                    {
+                        // ReadToFollowing moves forward through Item elements in document order;
+                        // the outer Read then steps past each one. Unknown names are ignored.
+                        if (reader.ReadToFollowing("Item"))
+                        {
+                            if (reader.GetAttribute("Name").Equals("BL"))
+                                Brightness[indexOf] = Convert.ToInt32(reader.GetAttribute("Setting"));
+                            else if (reader.GetAttribute("Name").Equals("BLUETOOTH"))
+                            {
+                                // Cleared first so that any Setting other than "1" leaves the
+                                // switch off.
+                                Bluetooth[indexOf] = Convert.ToBoolean(bool.FalseString);
+                                if (reader.GetAttribute("Setting").Equals("1"))
+                                    Bluetooth[indexOf] = Convert.ToBoolean(bool.TrueString);
+                            }
+                            else if (reader.GetAttribute("Name").Equals("CPU"))
+                                PowerScheme[indexOf] = Convert.ToInt32(reader.GetAttribute("Setting"));
+                            else if (reader.GetAttribute("Name").Equals("CPU_GUID"))
+                                VistaPowerScheme[indexOf] = Convert.ToString(reader.GetAttribute("Setting"));
+                            else if (reader.GetAttribute("Name").Equals("ODD"))
+                            {
+                                ODD[indexOf] = Convert.ToBoolean(bool.FalseString);
+                                if (reader.GetAttribute("Setting").Equals("1"))
+                                    ODD[indexOf] = Convert.ToBoolean(bool.TrueString);
+                            }
+                            else if (reader.GetAttribute("Name").Equals("TSCREEN"))
+                            {
+                                TouchScreen[indexOf] = Convert.ToBoolean(bool.FalseString);
+                                if (reader.GetAttribute("Setting").Equals("1"))
+                                    TouchScreen[indexOf] = Convert.ToBoolean(bool.TrueString);
+                            }
+                            else if (reader.GetAttribute("Name").Equals("WLAN"))
+                            {
+                                WLAN[indexOf] = Convert.ToBoolean(bool.FalseString);
+                                if (reader.GetAttribute("Setting").Equals("1"))
+                                    WLAN[indexOf] = Convert.ToBoolean(bool.TrueString);
+                            }
+                            else if (reader.GetAttribute("Name").Equals("LAN"))
+                            {
+                                LAN[indexOf] = Convert.ToBoolean(bool.FalseString);
+                                if (reader.GetAttribute("Setting").Equals("1"))
+                                    LAN[indexOf] = Convert.ToBoolean(bool.TrueString);
+                            }
+                            else if (reader.GetAttribute("Name").Equals("WWAN"))
+                            {
+                                WWAN[indexOf] = Convert.ToBoolean(bool.FalseString);
+                                if (reader.GetAttribute("Setting").Equals("1"))
+                                    WWAN[indexOf] = Convert.ToBoolean(bool.TrueString);
+                            }
+                        }
+                    } while (reader.Read());
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+#!/usr/bin/env bash
+# Builds, tests and starts the project under Mono. Usage:
+#   ./run.sh test      build everything, run all tests; last line "N passed, N failed"
+#   ./run.sh start     start GManager (the stand-ins' input and the registry data in run/)
+#   ./run.sh example   run the C2DPushDraw example
+set -u
+cd "$(dirname "$0")"
+root=$(pwd)
+xunit=$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+
+# A display: the one given, else a virtual one.
+x() { if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; fi; }
+
+build() { dotnet build GManager.slnx -v q -nologo "$@" || exit 1; }
+
+case "${1:-}" in
+test)
+    build
+    x mono "$xunit" tests/bin/Debug/net48/Tests.dll -noshadow > run-tests.log 2>&1
+    cat run-tests.log
+    sum=$(grep -E 'Total: [0-9]+' run-tests.log | tail -1)
+    total=$(echo "$sum" | sed -E 's/.*Total: ([0-9]+).*/\1/'); total=${total:-0}
+    errors=$(echo "$sum" | sed -E 's/.*Errors: ([0-9]+).*/\1/'); errors=${errors:-1}
+    failed=$(echo "$sum" | sed -E 's/.*Failed: ([0-9]+).*/\1/'); failed=${failed:-0}
+    skipped=$(echo "$sum" | sed -E 's/.*Skipped: ([0-9]+).*/\1/'); skipped=${skipped:-0}
+    failed=$((failed + errors))
+    echo "$((total - failed - skipped)) passed, $failed failed"
+    [ "$failed" -eq 0 ] && [ "$total" -gt 0 ]
+    ;;
+example)
+    build
+    x mono 001_C2DPushDraw/example/bin/Debug/net48/Example.exe
+    ;;
+*)
+    echo "usage: $0 test|start|example"; exit 2
+    ;;
+esac

@@ -730,9 +730,10 @@ namespace GManager
             if (Module1.cj == true)
             {
                 // The timer is disabled before the new Interval is set and re-enabled afterwards,
-                // so it restarts with the new period.
+                // so it restarts with the new period. The setting is in seconds, the timer counts
+                // milliseconds.
                 this.mForm.timer1.Enabled = false;
-                this.mForm.timer1.Interval = i;
+                this.mForm.timer1.Interval = i * 1000;
                 this.mForm.timer1.Enabled = true;
             }
             button3.Enabled = true;        

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using C2DPushDraw;
 using DxVBLib;
 using Microsoft.Win32;
-using PowerGod;
 using PowerSchemeClass;
 using PowerShemeVistaDLL;
 using System.Media;

@@ -237,6 +237,92 @@ namespace GManager
         }
 
 
+        /// <summary>
+        /// The four steps of the reset, from the battery percent the EC reports: discharge from the
+        /// starting level (Step1Gap) to empty, charge to full, discharge to empty, charge to full.
+        /// Each tick lights the step's lamp, moves the bar and logs a row.
+        /// </summary>
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            int percent = ec._GetBatteryPercent();
+            int step;
+            if (Step3Process < 100 && Step2Process < 100 && Step1Process < 100)
+            {
+                Step1Process = Math.Max(Step1Process, Math.Min(100, (Step1Gap - percent) * 100 / Step1Gap));
+                step = 1;
+            }
+            else if (Step2Process < 100 && Step3Process == 0)
+            {
+                Step1Process = 100;
+                Step2Process = Math.Max(Step2Process, percent);
+                step = 2;
+            }
+            else if (Step3Process < 100)
+            {
+                Step2Process = 100;
+                Step3Process = Math.Max(Step3Process, 100 - percent);
+                step = 3;
+            }
+            else
+            {
+                step = 4;
+            }
+            int step4Process = step == 4 ? percent : 0;
+            ProcessShow1.Text = "Discharging (" + Step1Process + "%)";
+            ProcessShow2.Text = "Charging (" + Step2Process + "%)";
+            ProcessShow3.Text = "Discharging (" + Step3Process + "%)";
+            ProcessShow4.Text = "Finish (" + step4Process + "%)";
+            System.Windows.Forms.Label[] texts = { ProcessShow1, ProcessShow2, ProcessShow3, ProcessShow4 };
+            for (int i = 0; i < 4; i++)
+            {
+                texts[i].ForeColor = i + 1 == step ? System.Drawing.Color.Black : System.Drawing.Color.White;
+            }
+            pbLight2.Visible = pbLight2_bk.Visible = step >= 2;
+            pbLight3.Visible = pbLight3_bk.Visible = step >= 3;
+            pbLight4.Visible = pbLight4_bk.Visible = step >= 4;
+            progressBar1.Value = ((step - 1) * 100 + new int[] { Step1Process, Step2Process, Step3Process, step4Process }[step - 1]) / 4;
+
+            LogTime++;
+            File.AppendAllText(LogPath, BatteryLogRow(ec, "Step " + step, false) + "\r\n");
+            File.Copy(LogPath, TempLogPath, true);
+            BackupLogTime = LogTime;
+
+            if (step == 4 && percent >= 100)
+            {
+                timer1.Enabled = false;
+                progressBar1.Value = 100;
+                EGR_CancelBTN.Text = "Exit";
+            }
+        }
+
+        /// <summary>
+        /// A log row under the log header's columns: time, status, then for each battery its
+        /// temperature (when asked), voltage by AD and by gauge, remaining capacity, current and
+        /// percent, or "-----" for an absent one.
+        /// </summary>
+        internal static unsafe string BatteryLogRow(GarroLor.KBCPort ec, string status, bool temperature)
+        {
+            string row = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + "\t" + status;
+            byte present = ec._GetKBCRegister(Form1.REG_BATT_PRESENT);
+            for (int n = 0; n < 2; n++)
+            {
+                byte b = (byte)(n * 0x20);
+                int columns = temperature ? 6 : 5;
+                if ((present & (n == 0 ? 0x01 : 0x10)) == 0)
+                {
+                    for (int i = 0; i < columns; i++) row += "\t-----";
+                    continue;
+                }
+                byte ad, cap;
+                GarroLor.EcIf2.EcIf2CmdRead(n == 0 ? GarroLor.KBCPort.CMD_BATT1_VOL : GarroLor.KBCPort.CMD_BATT2_VOL, &ad);
+                GarroLor.EcIf2.EcIf2CmdRead(n == 0 ? GarroLor.KBCPort.CMD_BATT1_CAP : GarroLor.KBCPort.CMD_BATT2_CAP, &cap);
+                if (temperature) row += "\t" + ec._GetECSpace((byte)(b + Form1.BATT_TEMP));
+                row += "\t" + ad + "\t" + ec._GetECSpace((byte)(b + Form1.BATT_VOLTAGE)) + "\t" + ec._GetECSpace((byte)(b + Form1.BATT_RMC))
+                    + "\t" + (short)ec._GetECSpace((byte)(b + Form1.BATT_CURRENT)) + "\t" + cap;
+            }
+            return row;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)

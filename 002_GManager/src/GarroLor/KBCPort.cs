@@ -67,6 +67,57 @@ namespace GarroLor
 
 
         #region Function
+        /// <summary>
+        /// Opens the EC interface unless it is already open, and reads the EC version.
+        /// </summary>
+        public unsafe KBCPort()
+        {
+            if (EcIf2.IsDeviceConnected() == false)
+            {
+                EcIf2.Init();
+            }
+            byte* buffer = stackalloc byte[64];
+            EcIf2.EcIf2EcVersion(buffer);
+            Version = new string((sbyte*)buffer);
+        }
+        public unsafe byte _GetKBCRegister(byte index)
+        {
+            byte data;
+            EcIf2.EcIf2RamDataRead(CMD_REG_READ, index, &data);
+            return data;
+        }
+        /// <summary>
+        /// Reads the little-endian pair that _SetECSpace writes: the low byte at ecIndex, the high
+        /// byte at ecIndex + 1.
+        /// </summary>
+        public unsafe UInt16 _GetECSpace(byte ecIndex)
+        {
+            byte low, high;
+            EcIf2.EcIf2EcSpaecRead(CMD_ECRAM_READ, ecIndex, &low);
+            EcIf2.EcIf2EcSpaecRead(CMD_ECRAM_READ, (byte)(ecIndex + 1), &high);
+            return (UInt16)(low | (high << 8));
+        }
+        public unsafe int _GetBatteryPercent()
+        {
+            byte data;
+            EcIf2.EcIf2CmdRead(CMD_BATT1_CAP, &data);
+            return data;
+        }
+        /// <summary>
+        /// Stops the KBC SMI events (battery low among them) and returns the SMI status register
+        /// as it was, for _EnableBatteryLowSMI to restore.
+        /// </summary>
+        public byte _DisableBatteryLowSMI()
+        {
+            byte status = _GetKBCRegister(INX_SMISTATUS);
+            EcIf2.EcIf2SendCommand(CMD_DISABLE_SMI);
+            return status;
+        }
+        public void _EnableBatteryLowSMI(byte status)
+        {
+            EcIf2.EcIf2RamDataWrite(CMD_REG_WRITE, INX_SMISTATUS, status);
+            EcIf2.EcIf2SendCommand(CMD_ENABLE_SMI);
+        }
         public string _GetKBCVersion()
         {
             return Version;

@@ -33,7 +33,9 @@ build() { dotnet build GManager.slnx -v q -nologo "$@" || exit 1; }
 case "${1:-}" in
 test)
     build
+    export LD_LIBRARY_PATH=$bin MONO_IOMAP=all LD_PRELOAD=$bin/libptyioctl.so
     x mono "$xunit" tests/bin/Debug/net48/Tests.dll -noshadow > run-tests.log 2>&1
+    unset LD_PRELOAD
     cat run-tests.log
     sum=$(grep -E 'Total: [0-9]+' run-tests.log | tail -1)
     total=$(echo "$sum" | sed -E 's/.*Total: ([0-9]+).*/\1/'); total=${total:-0}

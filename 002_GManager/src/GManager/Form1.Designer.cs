@@ -110,7 +110,7 @@ namespace GManager
             this.Lsr_LuxText = new Label();
             this.Lsr_Lux = new Label();
             this.LS_Gaphic_desc = new Label();
-            this.Lsr_Scenario = new PictureBox();
+            this.Lsr_Scenario = new Panel();
             this.LS_Weak_txt = new Label();
             this.LS_Bright_txt = new Label();
             this.Eco_AP_txt = new Label();
@@ -1742,7 +1742,7 @@ namespace GManager
         private Label Lsr_LuxText;
         private Label Lsr_Lux;
         private Label LS_Gaphic_desc;
-        private PictureBox Lsr_Scenario;
+        private Panel Lsr_Scenario;
         private Label LS_Weak_txt;
         private Label LS_Bright_txt;
         private Label Eco_AP_txt;

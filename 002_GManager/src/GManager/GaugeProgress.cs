@@ -302,7 +302,7 @@ namespace GManager
         /// </summary>
         internal static unsafe string BatteryLogRow(GarroLor.KBCPort ec, string status, bool temperature)
         {
-            string row = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + "\t" + status;
+            string row = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + "\t\t" + status;
             byte present = ec._GetKBCRegister(Form1.REG_BATT_PRESENT);
             for (int n = 0; n < 2; n++)
             {

@@ -108,6 +108,13 @@ namespace Tests
             return result;
         }
 
+        /// <summary>A user's click on a check box, which toggles it and raises Click.</summary>
+        public static void Click(CheckBox box)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
         /// <summary>Runs a handler of the form with empty event arguments.</summary>
         public static void Handler(object target, string method) { Call(target, method, target, EventArgs.Empty); }
 

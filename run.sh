@@ -34,7 +34,7 @@ case "${1:-}" in
 test)
     build
     export LD_LIBRARY_PATH=$bin MONO_IOMAP=all LD_PRELOAD=$bin/libptyioctl.so
-    x mono "$xunit" tests/bin/Debug/net48/Tests.dll -noshadow > run-tests.log 2>&1
+    x mono --debug "$xunit" tests/bin/Debug/net48/Tests.dll -noshadow > run-tests.log 2>&1
     unset LD_PRELOAD
     cat run-tests.log
     sum=$(grep -E 'Total: [0-9]+' run-tests.log | tail -1)

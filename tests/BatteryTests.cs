@@ -12,6 +12,7 @@ namespace Tests
         [Fact]
         public void Battery1ShowsItsEcFiguresAndTheAbsentBattery2ShowsSo()
         {
+            Env.Device("cmd 0x30", "4B");
             Form1 form = Env.Open();
             Env.Tab(form, 1);
             Assert.Equal("Installed (75 %)", Env.Text(form, "BT_BattStatus"));
@@ -50,6 +51,7 @@ namespace Tests
         public void LoggingAppendsARowPerTickAndRefreshesTheCopy()
         {
             File.Delete("BatteryLog.txt");
+            Env.Device("cmd 0x30", "4B");
             Form1 form = Env.Open();
             Env.Tab(form, 1);
             Env.Handler(form, "BatteryLog_Click");
@@ -94,7 +96,6 @@ namespace Tests
             Assert.Equal(File.ReadAllLines("GaugeResetLog.txt"), File.ReadAllLines("GaugeResetLog.tmp"));
             gauge.Close();
             Assert.True(gauge.IsDisposed);
-            Env.Device("cmd 0x30", "4B");
         }
     }
 }

@@ -17,6 +17,7 @@ namespace Tests
         public void SummaryShowsTheWmiAndDeviceFiguresAndFollowsTheirChanges()
         {
             Env.Device("cmd 0x30", "4B");
+            Env.Set("wmi.txt", "LoadPercentage", "12");
             Form1 form = Env.Open();
             Assert.Equal("Intel(R) Core(TM)2 Duo CPU L9400 @ 1.86GHz, 1862 MHz, x64", Env.Text(form, "Sys_CPUClk"));
             Assert.Equal("12 %", Env.Text(form, "Sys_CPULoad"));
@@ -29,7 +30,6 @@ namespace Tests
             Env.Handler(form, "Timer1_Tick");
             Assert.Equal("50 %, Charging...", Env.Text(form, "Sys_BATT"));
             Assert.Equal("40 %", Env.Text(form, "Sys_CPULoad"));
-            Env.Set("wmi.txt", "LoadPercentage", "12");
             Env.Exit(form);
         }
 
@@ -66,20 +66,19 @@ namespace Tests
             Env.SelectNode(form, "Voltage");
             Assert.Equal("1.200 V", Row(form, "CPU"));
             Assert.Equal("11.100 V", Row(form, "Battery 1"));
-            Env.Device("ec 0x40", "37 30 2D 2C B8 0B 4C 04");
             Env.Exit(form);
         }
 
         [Fact]
         public void SignalStrengthComesFromNetshOnVersion6AndFromWmiOtherwise()
         {
+            Env.Device("wlan", "80");
             Form1 form = Env.Open();
             Assert.True(Env.WaitFor(() => Env.Get<string>(form, "strWLANStrength") == "80"));
             Env.SelectNode(form, "Signal Strength");
             Assert.Equal("-60 db", Row(form, "Wireless"));
             Env.Device("wlan", "40");
             Assert.True(Env.WaitFor(() => { Env.Handler(form, "Timer1_Tick"); return Row(form, "Wireless") == "-80 db"; }));
-            Env.Device("wlan", "80");
             Env.Exit(form);
 
             Env.Set("wmi.txt", "Version", "5.1.2600");

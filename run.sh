@@ -25,7 +25,7 @@ setup() {
     mkdir -p "$HOME/.mono/registry/CurrentUser"
     cp -rn 002_GManager/data/registry/CurrentUser/. "$HOME/.mono/registry/CurrentUser/"
     export GMANAGER_DEVICE=${GMANAGER_DEVICE:-$run/device.txt} GMANAGER_WMI=${GMANAGER_WMI:-$run/wmi.txt}
-    export MONO_REGISTRY_PATH=$run/registry MONO_IOMAP=all PATH=$root/stubs/bin:$PATH LD_LIBRARY_PATH=$bin
+    export MONO_REGISTRY_PATH=$run/registry MONO_IOMAP=all PATH=$root/stubs/commands:$PATH LD_LIBRARY_PATH=$bin
 }
 
 build() { dotnet build GManager.slnx -v q -nologo "$@" || exit 1; }
@@ -54,7 +54,7 @@ start)
 gps)
     mkdir -p "$run"
     file=$(realpath "${2:-stubs/data/gps.nmea}")
-    cd "$run" && exec "$root/stubs/bin/gps-feed" "$file" "${3:-COM3}"
+    cd "$run" && exec "$root/stubs/commands/gps-feed" "$file" "${3:-COM3}"
     ;;
 example)
     build

@@ -11,7 +11,7 @@ namespace Tests
         [Fact]
         public void ScanSettlesOnThePortWithValidSentencesShowsTheFixAndCloseStopsIt()
         {
-            Process feed = Process.Start(new ProcessStartInfo("setsid", Path.Combine(Env.Root, "stubs/bin/gps-feed") + " " + Path.Combine(Env.Root, "stubs/data/gps.nmea") + " COM3")
+            Process feed = Process.Start(new ProcessStartInfo("setsid", Path.Combine(Env.Root, "stubs/commands/gps-feed") + " " + Path.Combine(Env.Root, "stubs/data/gps.nmea") + " COM3")
             {
                 UseShellExecute = false,
                 WorkingDirectory = Env.Dir

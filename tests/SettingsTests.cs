@@ -10,13 +10,13 @@ namespace Tests
         [Fact]
         public unsafe void IgnitionMicAndAntennaShowTheStoredValuesAndApplyStoresChanges()
         {
+            Form1 form = Env.Open();
             MICUserConfig mic = new MICUserConfig();
             IgnitionUserConfig ignition = new IgnitionUserConfig();
             AntennaUserConfig antenna = new AntennaUserConfig();
             mic.GetSettingUsed();
             ignition.GetSettingUsed();
             antenna.GetSettingUsed();
-            Form1 form = Env.Open();
             Env.Tab(form, 7);
             Assert.Equal(mic.MICMode == 1, Env.Get<RadioButton>(form, "Mic_opt_Beamforming").Checked);
             Env.Get<RadioButton>(form, mic.MICMode == 1 ? "Mic_opt_Conference" : "Mic_opt_Beamforming").PerformClick();

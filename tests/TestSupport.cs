@@ -33,7 +33,7 @@ namespace Tests
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Dir, "registry"));
             Environment.SetEnvironmentVariable("GMANAGER_DEVICE", Path.Combine(Dir, "device.txt"));
             Environment.SetEnvironmentVariable("GMANAGER_WMI", Path.Combine(Dir, "wmi.txt"));
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(Root, "stubs/bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(Root, "stubs/commands") + ":" + Environment.GetEnvironmentVariable("PATH"));
             Environment.CurrentDirectory = Dir;
         }
 

@@ -44,6 +44,14 @@ namespace Tests
             Env.Get<ComboBox>(form, "MT_Interval").SelectedIndex = 2;
             Assert.Equal(5000, monitor.timer1.Interval);
 
+            int left = monitor.Left;
+            Env.Call(monitor, "GMonitor_MouseMove", monitor, new MouseEventArgs(MouseButtons.None, 0, 10, 10, 0));
+            Env.Call(monitor, "GMonitor_MouseMove", monitor, new MouseEventArgs(MouseButtons.Left, 0, 30, 10, 0));
+            Assert.Equal(left + 20, monitor.Left);
+            Assert.False(monitor.timer1.Enabled);
+            Env.Call(monitor, "GMonitor_MouseUp", monitor, new MouseEventArgs(MouseButtons.Left, 1, 30, 10, 0));
+            Assert.True(monitor.timer1.Enabled);
+
             Env.Handler(monitor, "toolStripMenuItem1_Click");
             Assert.True(monitor.IsDisposed);
             Assert.False((bool)Env.Module1.GetField("MonitorOpen").GetValue(null));

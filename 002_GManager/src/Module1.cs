@@ -225,13 +225,6 @@ namespace SyriLix
     [StructLayout(LayoutKind.Sequential)]
     public struct MemInfo
     {
-        public uint dwLength;
-        public uint dwMemoryLoad;
-        public uint dwTotalPhys;
-        public uint dwAvailPhys;
-        public uint dwTotalPageFile;
-        public uint dwAvailPageFile;
-        public uint dwTotalVirtual;
-        public uint dwAvailVirtual;
+        public _MEMORYSTATUS Status;
     }
 }

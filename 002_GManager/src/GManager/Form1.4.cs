@@ -20,7 +20,7 @@ namespace GManager
         enum RefreshPage { SystemSummary = 0, Battery = 1, Light = 2, CPUTemperature = 10, Fan, Voltage, SignalStrength }
 
         /// <summary>EC offsets of each battery's block (words, low byte first).</summary>
-        enum ECSpace { Batt1 = 0x00, Batt2 = 0x20 }
+        internal enum ECSpace { Batt1 = 0x00, Batt2 = 0x20 }
 
         /// <summary>Light sensor modes (LightSensorInfo.SelectMode), also the table numbers.</summary>
         enum LsrTable { LUX_10 = 0, LUX_300 = 2, LUX_1000 = 4 }

@@ -123,7 +123,7 @@ namespace GManager
             Push(GPU_Temp_M, () => ec._GetECSpace(Form1.EC_GPU_TEMP) & 0xFF);
             Push(GMCH1_Temp_M, () => ec._GetECSpace(Form1.EC_GMCH1_TEMP) & 0xFF);
             Push(GMCH2_Temp_M, () => ec._GetECSpace(Form1.EC_GMCH2_TEMP) & 0xFF);
-            Push(BATT_LeftTime_M, () => ec._GetECSpace(Form1.BATT_TIME_LEFT));
+            Push(BATT_LeftTime_M, () => ec._GetECSpace((byte)Form1.ECSpace.Batt1 + Form1.BATT_TIME_LEFT));
             Push(BATT_LeftPer_M, () => ec._GetBatteryPercent());
             Push(HDD_Temp_M, () => GetHDDTemp());
             Push(HDD_FreeSpace_M, () => (float)(Convert.ToDouble(HDDFreeSpace) * 100 / Convert.ToDouble(HDDSpace)));

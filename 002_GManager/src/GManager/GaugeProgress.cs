@@ -246,12 +246,12 @@ namespace GManager
         {
             int percent = ec._GetBatteryPercent();
             int step;
-            if (Step3Process < 100 && Step2Process < 100 && Step1Process < 100)
+            if (Step1Process < 100)
             {
                 Step1Process = Math.Max(Step1Process, Math.Min(100, (Step1Gap - percent) * 100 / Step1Gap));
                 step = 1;
             }
-            else if (Step2Process < 100 && Step3Process == 0)
+            else if (Step2Process < 100)
             {
                 Step1Process = 100;
                 Step2Process = Math.Max(Step2Process, percent);
@@ -306,7 +306,7 @@ namespace GManager
             byte present = ec._GetKBCRegister(Form1.REG_BATT_PRESENT);
             for (int n = 0; n < 2; n++)
             {
-                byte b = (byte)(n * 0x20);
+                byte b = (byte)(n == 0 ? Form1.ECSpace.Batt1 : Form1.ECSpace.Batt2);
                 int columns = temperature ? 6 : 5;
                 if ((present & (n == 0 ? 0x01 : 0x10)) == 0)
                 {

@@ -95,5 +95,26 @@ namespace Tests
             Assert.Equal(31, Env.Get<TrackBar>(form, "Eco_BrightnessBar").Maximum);
             Env.Exit(form);
         }
+
+        [Fact]
+        public void BrightnessOfAn8212OnXpShowsAndStoresTheProfileSetting()
+        {
+            Env.Set("wmi.txt", "Model", "8212");
+            Env.Set("wmi.txt", "Version", "5.1.2600");
+            Form1 form = Env.Open();
+            Env.Set("wmi.txt", "Model", "B300");
+            Env.Set("wmi.txt", "Version", "6.1.7601");
+            Env.Tab(form, 3);
+            ECORegistry registry = new ECORegistry();
+            string profile = registry.GetProfileClass(registry.GetSettingUsed());
+            TrackBar bar = Env.Get<TrackBar>(form, "Eco_BrightnessBar");
+            Assert.Equal(15, bar.Maximum);
+            Assert.Equal(registry.GetECOProFileItemSettingValue(profile, "BL"), bar.Value);
+            bar.Value = bar.Value - 1;
+            Env.Handler(form, "Eco_BrightnessBar_Scroll");
+            Env.Handler(form, "button3_Click");
+            Assert.Equal(bar.Value, registry.GetECOProFileItemSettingValue(profile, "BL"));
+            Env.Exit(form);
+        }
     }
 }

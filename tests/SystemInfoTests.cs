@@ -1,3 +1,6 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GManager;
@@ -88,6 +91,27 @@ namespace Tests
             Env.SelectNode(form, "Signal Strength");
             Assert.Equal("-58 db", Row(form, "Wireless"));
             Env.Exit(form);
+
+            // A report with one line more (a Band line) puts the transmit rate "866.7" at line 19:
+            // no reading, where it used to stop the program.
+            string netsh = Path.Combine(Env.Dir, "band", "netsh"), path = Environment.GetEnvironmentVariable("PATH");
+            Directory.CreateDirectory(Path.GetDirectoryName(netsh));
+            File.WriteAllText(netsh, "#!/bin/sh\ntouch \"$0.ran\"\n\"" + Path.Combine(Env.Root, "stubs/commands/netsh")
+                + "\" | sed 's/^\\( *Radio type.*\\)\\r$/\\1\\r\\n    Band : 5 GHz\\r/; s/: 54\\r$/: 866.7\\r/'\n");
+            Process.Start("chmod", "+x " + netsh).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", Path.GetDirectoryName(netsh) + ":" + path);
+            try
+            {
+                form = Env.Open();
+                Assert.True(Env.WaitFor(() => File.Exists(netsh + ".ran") && Env.Get<string>(form, "strWLANStatus") != "1"));
+                Env.SelectNode(form, "Signal Strength");
+                Assert.Equal("No Signal", Row(form, "Wireless"));
+                Env.Exit(form);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
         }
     }
 }

@@ -186,9 +186,9 @@ namespace GManager {
 						// colon, the catch blanks both fields for this pass.
 						string[] RStrength = seperationone[18].Split(':');
 						// Strips surrounding spaces and then the percent sign, so a line ending in
-						// ": 87%" leaves "87". That text is what ShowSignalStrengthListInfo parses
-						// with Convert.ToInt32.
-						strWLANStrength = RStrength[1].Trim(new char[1] { ' ' }).Trim(new char[1] { '%' });
+						// ": 87%" leaves "87". Text that is not a whole number, such as another
+						// field's "866.7", throws here and lands in the catch as no reading.
+						strWLANStrength = Convert.ToInt32(RStrength[1].Trim(new char[1] { ' ' }).Trim(new char[1] { '%' }), 10).ToString();
 						strWLANStatus = "0";
 
 					} catch (Exception) {
@@ -559,9 +559,8 @@ namespace GManager {
 			listItem.Text = "Wireless";
 
 			if (OSVersion.Equals("6")) {
-				// strWLANStrength is written by the polling thread without locking. Only the empty
-				// string is treated as no signal. Any other non-numeric text would make
-				// Convert.ToInt32 throw.
+				// strWLANStrength is written by the polling thread without locking. It holds a
+				// whole number, or the empty string for no signal.
 				if (!strWLANStrength.Equals("")) {
 					// On the netsh path the value is a quality percentage, so it is converted to
 					// dB. The WMI path below shows its reading as dB directly.

@@ -608,9 +608,9 @@ namespace GManager
                         // The signal row is found by fixed position 18 in the netsh output. Fewer
                         // rows or no ':' in that row throws, which lands in the catch below.
                         string[] actMacId = rows[18].Split(':');
-                        // Keeps only the number, e.g. " 87%" becomes "87". Status "0" marks a
-                        // parsed reading and "1" marks no reading.
-                        strWLANStrength = actMacId[1].Trim(" ".ToCharArray()).Trim("%".ToCharArray());
+                        // Keeps only the number, e.g. " 87%" becomes "87"; other text throws. Status
+                        // "0" marks a parsed reading and "1" marks no reading.
+                        strWLANStrength = Convert.ToInt32(actMacId[1].Trim(" ".ToCharArray()).Trim("%".ToCharArray()), 10).ToString();
                         strWLANStatus = "0";
                     }
                     catch (Exception)

@@ -9,7 +9,7 @@ namespace Tests
     public class GSensorTests
     {
         [Fact]
-        public void GValuesAreTheRootOfTheScaledAxesAndTrackTheirMaximum()
+        public void GValuesAreTheRootOfTheScaledAxesAndTrackTheirMaximumAndMinimum()
         {
             GSensorInfo g = new GSensorInfo { Now_X_Value = 228, Now_Y_Value = 128, Now_Z_Value = 128 };
             Assert.Equal(30, g.Now_G_Value());
@@ -19,6 +19,7 @@ namespace Tests
             g.Now_Y_Value = 128;
             Assert.Equal(1.0f, g.Get_fValue_Now_G(), 4);
             Assert.Equal(1.0f, g.Get_fMax_G(), 4);
+            Assert.Equal(1.0f, g.Get_fMin_G(), 4);
             g.Now_X_Value = 128;
             g.Get_fValue_Now_G();
             Assert.Equal(1.0f, g.Get_fMax_G(), 4);

@@ -17,6 +17,8 @@ namespace Tests
             Assert.Equal(new[] { 0x10, 0x18, 0x20, 0x28, 0x30, 0x38, 0x40, 0x48, 0x50, 0x58, 0x60, 0x68, 0x70, 0x78, 0x80, 0x88 }, ls.Dark2);
             Assert.Equal(0xFE, ls.Normal[15]);
             Assert.Equal(0x40, ls.Bright2[0]);
+            Assert.Equal(new int[16], ls.Dark1);
+            Assert.Equal(new int[16], ls.Bright1);
             Assert.True(Env.Get<RadioButton>(form, "Lsr_Opt_Normal").Checked);
             Assert.True(Env.Get<CheckBox>(form, "Lsr_AutoKB_Backlit").Checked);
             Assert.Equal("Normal", Env.Text(form, "Lsr_APText"));

@@ -43,7 +43,7 @@ namespace GManager
         /// <summary>
         /// 最小G值
         /// </summary>
-        public float MinG = 0.0f;
+        public float MinG = float.MaxValue;
         /// <summary>
         /// 坐标位置
         /// </summary>
@@ -175,7 +175,7 @@ namespace GManager
         /// <returns></returns>
         public float Get_fMin_G()
         {
-            // MinG starts at 0 and only moves when NowG is below it.
+            // MinG starts above any reading, so the first call takes NowG.
             if (NowG < MinG)
             {
                 MinG = NowG;

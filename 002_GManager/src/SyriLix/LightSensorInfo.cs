@@ -55,11 +55,12 @@ namespace SyriLix
         /// </summary>
         public void GetAllArrayMem()
         {
-            // Each table holds 16 entries. Dark1 and Bright1 are not allocated here and keep
-            // whatever they held before. Both flags are reset, so any table data that was read
-            // earlier counts as unread after this call.
+            // Each table holds 16 entries, all new and empty. Both flags are reset, so any table
+            // data that was read earlier counts as unread after this call.
+            Dark1 = new int[16];
             Dark2 = new int[16];
             Normal = new int[16];
+            Bright1 = new int[16];
             Bright2 = new int[16];
             LSTableRead = false;
             LS_init = false;

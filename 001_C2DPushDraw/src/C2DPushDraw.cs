@@ -278,9 +278,10 @@ namespace C2DPushDraw
             PreDrawing(ref gdi);                                                  //预处理
             if (ShowLabel) { DrawLabel(ref gdi); }                                //渲染标签
             DrawGrid(ref gdi);                                                    //渲染栅格
+            if (m_bShowWaterMark) { DrawWaterMark(ref gdi); }                     //渲染水印
             // Clipping keeps bars out of the label column and the title strip. It is reset before
             // returning so later painting on this Graphics is not clipped.
-            gdi.Clip = new Region(m_GraphMainArea);                               //剪切图表区域
+            gdi.SetClip(m_GraphMainArea);                                         //剪切图表区域
             DrawLines(ref gdi);                                                   //渲染图表
             gdi.ResetClip();                                                      //恢复剪切区域
             gdi.SmoothingMode = sm;
@@ -390,6 +391,7 @@ namespace C2DPushDraw
             gdi.DrawLine(pen, m_GraphMainArea.Left, m_GraphMainArea.Bottom, m_GraphMainArea.Right, m_GraphMainArea.Bottom);
             // Bottom/2 is the vertical middle only because the graph area starts at Top = 0.
             gdi.DrawLine(pen, m_GraphMainArea.Left, m_GraphMainArea.Bottom/2, m_GraphMainArea.Right, m_GraphMainArea.Bottom/2);
+            pen.Dispose();
 
         }
         
@@ -432,6 +434,7 @@ namespace C2DPushDraw
             // The bitmap has the same size as the graph area, so it is drawn without scaling.
             gdi.DrawImage(gmBMP, m_GraphMainArea);
 
+            pen.Dispose();
             gmGDI.Dispose();
             gmBMP.Dispose();
         }
@@ -442,7 +445,10 @@ namespace C2DPushDraw
         /// <param name="gdi"></param>
         private void DrawWaterMark(ref Graphics gdi)
         {
-            gdi.DrawImage(m_waterMark.ToBitmap(), m_waterMarkRect);
+            using (Bitmap bmp = m_waterMark.ToBitmap())
+            {
+                gdi.DrawImage(bmp, m_waterMarkRect);
+            }
         }
 
         /// <summary>

@@ -89,7 +89,7 @@ namespace System.Management
     {
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         readonly List<ManagementObject> objects;
 
@@ -98,6 +98,8 @@ namespace System.Management
         public ManagementObjectEnumerator GetEnumerator() { return new ManagementObjectEnumerator(objects); }
 
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+
+        public void Dispose() { }
 
         public class ManagementObjectEnumerator : IEnumerator, IDisposable
         {

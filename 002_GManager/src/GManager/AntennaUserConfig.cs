@@ -76,6 +76,15 @@ namespace GManager
                 // False tells the caller defaults replaced stored settings.
                 return false;
             }
+            finally
+            {
+                if (subKey3 != null)
+                    subKey3.Close();
+                if (subkey2 != null)
+                    subkey2.Close();
+                if (tmpRoot != null)
+                    tmpRoot.Close();
+            }
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -119,6 +128,17 @@ namespace GManager
 
                 // The fields keep their values; the caller only sees false.
                 return false;
+            }
+            finally
+            {
+                if (subKey4 != null)
+                    subKey4.Close();
+                if (subKey3 != null)
+                    subKey3.Close();
+                if (subkey2 != null)
+                    subkey2.Close();
+                if (tmpRoot != null)
+                    tmpRoot.Close();
             }
         }
     }

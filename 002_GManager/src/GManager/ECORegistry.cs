@@ -19,7 +19,7 @@ namespace GManager
         /// </summary>
         public string[] GetECOProFile()
         {
-            RegistryKey key = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("ECO");
+            RegistryKey key = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO");
             string[] strNameSubKeys = key.GetSubKeyNames();
 
             key.Close();
@@ -33,7 +33,7 @@ namespace GManager
         /// </summary>
         public int GetMaxProfile()
         {
-            RegistryKey key = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("ECO");
+            RegistryKey key = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO");
 
             int SettingUsed = (int)key.GetValue("MaxProfile");
 
@@ -48,7 +48,7 @@ namespace GManager
         /// </summary>
         public int GetSettingUsed()
         {
-            RegistryKey key = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("ECO");
+            RegistryKey key = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO");
 
             int SettingUsed = Convert.ToInt32(key.GetValue("SettingUsed"));
 
@@ -67,7 +67,7 @@ namespace GManager
 
             bool bipv = false;
 
-            key = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("ECO").OpenSubKey(ProFileClass.Trim());
+            key = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO\\" + ProFileClass.Trim());
             // ToString on a missing value throws, so every profile key must carry ProfileValid.
             if (key.GetValue("ProfileValid").ToString().Equals("1"))
             {
@@ -85,7 +85,7 @@ namespace GManager
 
             bool bipv = false;
 
-            key = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("ECO").OpenSubKey(ProFileClass.Trim());
+            key = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO\\" + ProFileClass.Trim());
             if (key.GetValue("ReadOnly").ToString().Equals("1"))
             {
                 bipv = true;
@@ -103,7 +103,7 @@ namespace GManager
             RegistryKey key;
             string strProfileDisplayName;
 
-            key = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("ECO").OpenSubKey(ProFileClass.Trim());
+            key = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO\\" + ProFileClass.Trim());
             strProfileDisplayName = (string)key.GetValue("DisplayName");
             key.Close();
 
@@ -115,7 +115,7 @@ namespace GManager
             RegistryKey key;
             int iProfileId;
 
-            key = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("ECO").OpenSubKey(ProFileClass.Trim());
+            key = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO\\" + ProFileClass.Trim());
             iProfileId = Convert.ToInt32(key.GetValue("ProfileId"));
             key.Close();
 
@@ -132,7 +132,7 @@ namespace GManager
             RegistryKey key;
             bool bytestatus = false;
 
-            key = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("ECO").OpenSubKey(ProFileClass.Trim()).OpenSubKey(ItemClass.Trim());
+            key = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO\\" + ProFileClass.Trim() + "\\" + ItemClass.Trim());
             if (key.GetValue("Setting").ToString().Equals("1"))
                 bytestatus = true;
 
@@ -146,7 +146,7 @@ namespace GManager
             RegistryKey key;
             bool bitvalid = false;
 
-            key = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("ECO").OpenSubKey(ProFileClass.Trim()).OpenSubKey(ItemClass.Trim());
+            key = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO\\" + ProFileClass.Trim() + "\\" + ItemClass.Trim());
             if (key.GetValue("ItemValid").ToString().Equals("1"))
                 bitvalid = true;
 
@@ -162,7 +162,7 @@ namespace GManager
             RegistryKey key;
             int itemvalue;
 
-            key = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("ECO").OpenSubKey(ProFileClass.Trim()).OpenSubKey(ItemClass.Trim());
+            key = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO\\" + ProFileClass.Trim() + "\\" + ItemClass.Trim());
             itemvalue = Convert.ToInt32(key.GetValue("Setting"));
             key.Close();
             return itemvalue;
@@ -177,7 +177,7 @@ namespace GManager
             RegistryKey key;
             string itemvalue;
 
-            key = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("ECO").OpenSubKey(ProFileClass.Trim()).OpenSubKey(ItemClass.Trim());
+            key = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO\\" + ProFileClass.Trim() + "\\" + ItemClass.Trim());
             itemvalue = (string)key.GetValue("SettingGuid");
             key.Close();
             return itemvalue;
@@ -197,11 +197,11 @@ namespace GManager
             strECODeviceProFile = GetECOProFile();
             for (i = 0; i < strECODeviceProFile.Length; i++)
             {
-                profilekey = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("ECO").OpenSubKey(strECODeviceProFile[i].Trim());
-                // The key that matches is left open because break skips Close below.
+                profilekey = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO\\" + strECODeviceProFile[i].Trim());
                 if (Convert.ToInt32(profilekey.GetValue("ProfileId")) == ProfileID)
                 {
                     ProfileClass = strECODeviceProFile[i].ToString().Trim();
+                    profilekey.Close();
                     break;
                 }
                 profilekey.Close();
@@ -224,10 +224,11 @@ namespace GManager
             strECODeviceProFile = GetECOProFile();
             for (i = 0; i < strECODeviceProFile.Length; i++)
             {
-                profilekey = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("ECO").OpenSubKey(strECODeviceProFile[i].Trim());
+                profilekey = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO\\" + strECODeviceProFile[i].Trim());
                 if (profilekey.GetValue("DisplayName").Equals(ProfileDeviceName.Trim()))
                 {
                     ProfileClass = strECODeviceProFile[i].ToString().Trim();
+                    profilekey.Close();
                     break;
                 }
                 profilekey.Close();
@@ -250,11 +251,12 @@ namespace GManager
             strECODeviceProFile = GetECOProFile();
             for (i = 0; i < strECODeviceProFile.Length; i++)
             {
-                profilekey = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("ECO").OpenSubKey(strECODeviceProFile[i].Trim());
+                profilekey = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO\\" + strECODeviceProFile[i].Trim());
                 if (profilekey.GetValue("DisplayName").Equals(ProfileDeviceName.Trim()))
                 {
                     // Unlike GetProfileId, this cast requires ProfileId to be a DWORD.
                     ProfileClass = (int)profilekey.GetValue("ProfileId");
+                    profilekey.Close();
                     break;
                 }
                 profilekey.Close();
@@ -270,7 +272,7 @@ namespace GManager
 
             bool bipv = false;
 
-            key = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("ECO").OpenSubKey(ProFileClass.Trim());
+            key = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO\\" + ProFileClass.Trim());
             if (key.GetValue("UModeEnabled").ToString().Equals("1"))
             {
                 bipv = true;
@@ -287,7 +289,7 @@ namespace GManager
 
             bool bipv = false;
 
-            key = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("ECO").OpenSubKey(ProFileClass.Trim());
+            key = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO\\" + ProFileClass.Trim());
             if (key.GetValue("UModeValid").ToString().Equals("1"))
             {
                 bipv = true;

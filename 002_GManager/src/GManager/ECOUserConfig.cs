@@ -97,7 +97,7 @@ namespace GManager
         /// </summary>
         public void GetEcoProfileDefault(string model, int CurrentProfileIndex)
         {
-            XmlReader reader;
+            XmlReader reader = null;
             string ModelItem;
             string SpecificationItem;
             string ECOVersionItem;
@@ -144,11 +144,13 @@ namespace GManager
                         }
                     }
                 }
-                // Reached only on success; when an exception is thrown the reader is not closed.
+                // Reached only on success; on an exception the catch closes the reader.
                 reader.Close();
             }
             catch (Exception ex)
             {
+                if (reader != null)
+                    reader.Close();
                 MessageBox.Show(string.Format("{0}", ex.Message));
             }
         }

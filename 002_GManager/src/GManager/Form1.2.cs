@@ -57,6 +57,8 @@ namespace GManager
                 Lsr_APText.Text=Lsr_Opt_Bright.Text;
                 LSObj.SelectMode = 4;
             }
+            LsrPen.Dispose();
+            GSr.Dispose();
             button3.Enabled=true;
         }
 
@@ -791,7 +793,7 @@ namespace GManager
                 // CreateSubKey opens the key or creates it when absent, so saving works on a
                 // machine without the ECO tree; writing under LocalMachine needs administrator
                 // rights.
-                Parent = Registry.LocalMachine.CreateSubKey("SOFTWARE").CreateSubKey("LANTEBEX").CreateSubKey("ECO");
+                Parent = Registry.LocalMachine.CreateSubKey("SOFTWARE\\LANTEBEX\\ECO");
                 Parent.SetValue("SettingUsed", UserEcoConfig.CurrentProFileID);
                 Parent.Close();
                 // Only valid profiles are written; the power scheme id is written under CPU as
@@ -831,7 +833,7 @@ namespace GManager
         {
             RegistryKey Parent, Current;
 
-            Parent = Registry.LocalMachine.CreateSubKey("SOFTWARE").CreateSubKey("LANTEBEX").CreateSubKey("ECO");
+            Parent = Registry.LocalMachine.CreateSubKey("SOFTWARE\\LANTEBEX\\ECO");
             Current = Parent.CreateSubKey(EcoProFileClas);
             if (ItemValue)
             {
@@ -850,23 +852,25 @@ namespace GManager
                 Current.SetValue("UModeValid", 0);
             }
             Current.Close();
+            Parent.Close();
         }
         private void WriteECOSettingItem(string EcoProFileClas, int ItemValue, string ItemName)
         {
             RegistryKey Parent, Current, item;
 
-            Parent = Registry.LocalMachine.CreateSubKey("SOFTWARE").CreateSubKey("LANTEBEX").CreateSubKey("ECO");
+            Parent = Registry.LocalMachine.CreateSubKey("SOFTWARE\\LANTEBEX\\ECO");
             Current = Parent.CreateSubKey(EcoProFileClas);
             item = Current.CreateSubKey(ItemName);
             item.SetValue("Setting", ItemValue);
             item.Close();
-            
+            Current.Close();
+            Parent.Close();
         }
         private void WriteECOSettingItem(string EcoProFileClas, bool ItemValue, string ItemName)
         {
             RegistryKey Parent, Current, item;
 
-            Parent = Registry.LocalMachine.CreateSubKey("SOFTWARE").CreateSubKey("LANTEBEX").CreateSubKey("ECO");
+            Parent = Registry.LocalMachine.CreateSubKey("SOFTWARE\\LANTEBEX\\ECO");
             Current = Parent.CreateSubKey(EcoProFileClas);
             item = Current.CreateSubKey(ItemName);
             if (ItemValue)
@@ -878,16 +882,20 @@ namespace GManager
                 item.SetValue("Setting", 0);
             }
             item.Close();
+            Current.Close();
+            Parent.Close();
         }
         private void WriteECOSettingVPS(string EcoProFileClas, string ItemValue, string ItemName)
         {
             RegistryKey Parent, Current, item;
 
-            Parent = Registry.LocalMachine.CreateSubKey("SOFTWARE").CreateSubKey("LANTEBEX").CreateSubKey("ECO");
+            Parent = Registry.LocalMachine.CreateSubKey("SOFTWARE\\LANTEBEX\\ECO");
             Current = Parent.CreateSubKey(EcoProFileClas);
             item = Current.CreateSubKey(ItemName);
             item.SetValue("SettingGuid", ItemValue);
             item.Close();
+            Current.Close();
+            Parent.Close();
         }
         private void Eco_Profile_MouseClick(object sender, MouseEventArgs e)
         {
@@ -928,7 +936,7 @@ namespace GManager
             {
                 DrawFont = new Font("Arial", 18.15F, System.Drawing.FontStyle.Bold);
                 Eco_Profile_Label.Font = DrawFont;
-                Eco_Profile_Label.AutoSize = true;
+                Eco_Profile_Label.AutoSize = false;
                 Eco_Profile_Label.Width=213;
                 Eco_Profile_Label.Height=60;
                 Eco_Profile_Label.Update();

@@ -244,6 +244,8 @@ namespace GManager
                 // Reached when any part of the key path is missing (OpenSubKey returns null) or a
                 // stored value fails to convert. Every value is rewritten to its default, so any
                 // existing values are replaced as well.
+                if (key != null)
+                    key.Close();
                 key = Registry.LocalMachine
                   .CreateSubKey("SOFTWARE")
                   .CreateSubKey("LANTEBEX")
@@ -673,6 +675,8 @@ namespace GManager
                 Lsr_APText.Text = Lsr_Opt_Bright.Text;
                 LSObj.SelectMode = 4;
             }
+            blackPen.Dispose();
+            g.Dispose();
         }
 
         private void MT_Interval_SelectedIndexChanged(object sender, EventArgs e)

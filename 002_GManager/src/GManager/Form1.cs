@@ -109,7 +109,9 @@ namespace GManager {
 					t = new GaugeProgress();
 					mGaugeProgress = t;
 					t.ShowDialog();
+					t.Dispose();
 				}
+				c.Dispose();
 				TopMost = false;
 			}
 		}
@@ -539,7 +541,9 @@ namespace GManager {
 			this.SystemTitle.Text = SystemName;
 			this.SystemTitle.Refresh();
 			Font fnt = new System.Drawing.Font("Arial", fontsize, FontStyle.Bold);
+			Font old = this.SystemTitle.Font;
 			this.SystemTitle.Font = fnt;
+			old.Dispose();
 			this.SystemTitle.AutoSize = false;
 			this.SystemTitle.Width = 233;
 			this.SystemTitle.Height = 60;
@@ -650,6 +654,8 @@ namespace GManager {
 					Lsr_APText.Text = this.Lsr_Opt_Bright.Text;
 					break;
 			}
+			pen.Dispose();
+			g.Dispose();
 			// Marks the table as read once it has been drawn, even when SelectMode matched no case
 			// and only the blank white background was drawn.
 			LSObj.LSTableRead = true;

@@ -555,17 +555,23 @@ namespace GManager
                 try
                 {
                     // Only the first logical disk returned is used. Each query takes its first row
-                    // independently.
-                    foreach (ManagementObject obj in searcher1.Get())
+                    // independently, and each pass's results are released at once.
+                    using (ManagementObjectCollection sizes = searcher1.Get())
                     {
-                        HDDSpace = obj["Size"].ToString();
-                        break;
+                        foreach (ManagementObject obj in sizes)
+                        {
+                            HDDSpace = obj["Size"].ToString();
+                            break;
+                        }
                     }
 
-                    foreach (ManagementObject obj in searcher2.Get())
+                    using (ManagementObjectCollection freeSpaces = searcher2.Get())
                     {
-                        HDDFreeSpace = obj["FreeSpace"].ToString();
-                        break;
+                        foreach (ManagementObject obj in freeSpaces)
+                        {
+                            HDDFreeSpace = obj["FreeSpace"].ToString();
+                            break;
+                        }
                     }
                 }
                 catch (Exception)
@@ -638,15 +644,22 @@ namespace GManager
                 {
                     try
                     {
-                        // When there are several adapters, the last object returned wins.
-                        foreach (ManagementObject obj in searcher1.Get())
+                        // When there are several adapters, the last object returned wins. Each
+                        // pass's results are released at once.
+                        using (ManagementObjectCollection strengths = searcher1.Get())
                         {
-                            strWLANStrength = obj["Ndis80211ReceivedSignalStrength"].ToString();
+                            foreach (ManagementObject obj in strengths)
+                            {
+                                strWLANStrength = obj["Ndis80211ReceivedSignalStrength"].ToString();
+                            }
                         }
 
-                        foreach (ManagementObject obj in searcher2.Get())
+                        using (ManagementObjectCollection statuses = searcher2.Get())
                         {
-                            strWLANStatus = obj["Ndis80211WEPStatus"].ToString();
+                            foreach (ManagementObject obj in statuses)
+                            {
+                                strWLANStatus = obj["Ndis80211WEPStatus"].ToString();
+                            }
                         }
                     }
                     catch (Exception)

@@ -233,6 +233,7 @@ namespace GManager
                     // still disabled.
                     e.Cancel = true;
                 }
+                mGaugeCancel.Dispose();
             }
         }
 

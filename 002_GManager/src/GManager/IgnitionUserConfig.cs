@@ -21,7 +21,7 @@ namespace GManager
 
             try
             {
-                key = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("OSD");
+                key = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\OSD");
                 IgnMode = Convert.ToInt32(key.GetValue("IgnitionMode"));
                 IgnDelayTime = Convert.ToInt32(key.GetValue("IgnitionDelayTime"));
                 key.Close();
@@ -43,7 +43,7 @@ namespace GManager
 
             try
             {
-                key = Registry.LocalMachine.CreateSubKey("SoftWare").CreateSubKey("LANTEBEX").CreateSubKey("OSD");
+                key = Registry.LocalMachine.CreateSubKey("SoftWare\\LANTEBEX\\OSD");
                 key.SetValue("IgnitionMode", IgnMode);
                 key.SetValue("IgnitionDelayTime", IgnDelayTime);
                 key.Close();

@@ -28,7 +28,7 @@ namespace GManager
 
             try
             {
-                key = Registry.LocalMachine.OpenSubKey("SoftWare").OpenSubKey("LANTEBEX").OpenSubKey("OSD");
+                key = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\OSD");
                 MICMode = Convert.ToInt32(key.GetValue("MICmode"));
                 key.Close();
                 return true;
@@ -53,7 +53,7 @@ namespace GManager
 
             try
             {
-                key = Registry.LocalMachine.CreateSubKey("SoftWare").CreateSubKey("LANTEBEX").CreateSubKey("OSD");
+                key = Registry.LocalMachine.CreateSubKey("SoftWare\\LANTEBEX\\OSD");
                 key.SetValue("MICmode", MICMode);
                 key.Close();
                 return true;

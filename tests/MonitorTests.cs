@@ -55,7 +55,7 @@ namespace Tests
             Env.Handler(monitor, "toolStripMenuItem1_Click");
             Assert.True(monitor.IsDisposed);
             Assert.False((bool)Env.Module1.GetField("MonitorOpen").GetValue(null));
-            Assert.False((bool)Env.Module1.GetField("cj").GetValue(null));
+            Assert.False((bool)Env.Module1.GetField("MonitorRunning").GetValue(null));
             Env.Tab(form, 0);
             Env.Handler(form, "Timer1_Tick");
             Env.Exit(form);

@@ -12,7 +12,7 @@ using System.ComponentModel;
  * The Y axis is marked with maximum and minimum label display. New data will be displayed at the right side of the graph, 
  * and the outdated data will be pushed out from the left side of the graph.
  * 
- * This Compoenet displays 2D graph magnitude in specified range.
+ * This Component displays 2D graph magnitude in specified range.
  * */
 
 namespace C2DPushDraw
@@ -23,7 +23,7 @@ namespace C2DPushDraw
     /// </summary>
     public class C2DPushDraw : UserControl
     {
-        #region Private Memebers
+        #region Private Members
         private IContainer components = null;
 
         private float m_RSMaxLabel = 100;                                                     //维表
@@ -227,7 +227,7 @@ namespace C2DPushDraw
         }
         #endregion
 
-        #region Custome Methods
+        #region Custom Methods
         /// <summary>
         /// The method to init.
         /// </summary>

@@ -24,27 +24,27 @@ namespace GManager
         [return: MarshalAs(UnmanagedType.U1)]
         public bool GetSettingUsed()
         {
-            RegistryKey tmpRoot = null;
-            RegistryKey subkey2 = null;
-            RegistryKey subKey3 = null;
-            RegistryKey subKey4 = null;
+            RegistryKey softwareKey = null;
+            RegistryKey lantebexKey = null;
+            RegistryKey gmanagerKey = null;
+            RegistryKey antennaKey = null;
 
             try
             {
-                tmpRoot = Registry.LocalMachine.OpenSubKey("SOFTWARE");
-                subkey2 = tmpRoot.OpenSubKey("LANTEBEX");
-                subKey3 = subkey2.OpenSubKey("GManager");
-                subKey4 = subKey3.OpenSubKey("Antenna_Config");
+                softwareKey = Registry.LocalMachine.OpenSubKey("SOFTWARE");
+                lantebexKey = softwareKey.OpenSubKey("LANTEBEX");
+                gmanagerKey = lantebexKey.OpenSubKey("GManager");
+                antennaKey = gmanagerKey.OpenSubKey("Antenna_Config");
 
                 // Convert.ToBoolean turns a missing value into false and parses the "True"/"False"
                 // text that WriteSettingUsed stores.
-                AntennaMode = Convert.ToBoolean(subKey4.GetValue("AntennaMode"));
+                AntennaMode = Convert.ToBoolean(antennaKey.GetValue("AntennaMode"));
 
-                optGPSAntenna = Convert.ToBoolean(subKey4.GetValue("optGPSAntenna"));
-                opt3GAntenna = Convert.ToBoolean(subKey4.GetValue("opt3GAntenna"));
+                optGPSAntenna = Convert.ToBoolean(antennaKey.GetValue("optGPSAntenna"));
+                opt3GAntenna = Convert.ToBoolean(antennaKey.GetValue("opt3GAntenna"));
 
 
-                subKey4.Close();
+                antennaKey.Close();
 
 
                 return true;
@@ -61,16 +61,16 @@ namespace GManager
 
 
 
-                tmpRoot = Registry.LocalMachine.CreateSubKey("SOFTWARE");
-                subkey2 = tmpRoot.CreateSubKey("LANTEBEX");
-                subKey3 = subkey2.CreateSubKey("GManager");
-                subKey4 = subKey3.CreateSubKey("Antenna_Config");
+                softwareKey = Registry.LocalMachine.CreateSubKey("SOFTWARE");
+                lantebexKey = softwareKey.CreateSubKey("LANTEBEX");
+                gmanagerKey = lantebexKey.CreateSubKey("GManager");
+                antennaKey = gmanagerKey.CreateSubKey("Antenna_Config");
 
 
-                subKey4.SetValue("AntennaMode", 0);
-                subKey4.SetValue("optGPSAntenna", true);
-                subKey4.SetValue("opt3GAntenna", 0);
-                subKey4.Close();
+                antennaKey.SetValue("AntennaMode", 0);
+                antennaKey.SetValue("optGPSAntenna", true);
+                antennaKey.SetValue("opt3GAntenna", 0);
+                antennaKey.Close();
 
 
                 // False tells the caller defaults replaced stored settings.
@@ -78,41 +78,41 @@ namespace GManager
             }
             finally
             {
-                if (subKey3 != null)
-                    subKey3.Close();
-                if (subkey2 != null)
-                    subkey2.Close();
-                if (tmpRoot != null)
-                    tmpRoot.Close();
+                if (gmanagerKey != null)
+                    gmanagerKey.Close();
+                if (lantebexKey != null)
+                    lantebexKey.Close();
+                if (softwareKey != null)
+                    softwareKey.Close();
             }
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public bool WriteSettingUsed()
         {
-            RegistryKey tmpRoot = null;
-            RegistryKey subkey2 = null;
-            RegistryKey subKey3 = null;
-            RegistryKey subKey4 = null;
+            RegistryKey softwareKey = null;
+            RegistryKey lantebexKey = null;
+            RegistryKey gmanagerKey = null;
+            RegistryKey antennaKey = null;
 
             Exception error2;
 
             try
             {
-                tmpRoot = Registry.LocalMachine.CreateSubKey("SOFTWARE");
-                subkey2 = tmpRoot.CreateSubKey("LANTEBEX");
-                subKey3 = subkey2.CreateSubKey("GManager");
-                subKey4 = subKey3.CreateSubKey("Antenna_Config");
+                softwareKey = Registry.LocalMachine.CreateSubKey("SOFTWARE");
+                lantebexKey = softwareKey.CreateSubKey("LANTEBEX");
+                gmanagerKey = lantebexKey.CreateSubKey("GManager");
+                antennaKey = gmanagerKey.CreateSubKey("Antenna_Config");
 
 
 
 
                 // SetValue stores a bool as the text "True" or "False".
-                subKey4.SetValue("AntennaMode", AntennaMode);
+                antennaKey.SetValue("AntennaMode", AntennaMode);
 
-                subKey4.SetValue("optGPSAntenna", optGPSAntenna);
-                subKey4.SetValue("opt3GAntenna", opt3GAntenna);
-                subKey4.Close();
+                antennaKey.SetValue("optGPSAntenna", optGPSAntenna);
+                antennaKey.SetValue("opt3GAntenna", opt3GAntenna);
+                antennaKey.Close();
 
              
 
@@ -131,14 +131,14 @@ namespace GManager
             }
             finally
             {
-                if (subKey4 != null)
-                    subKey4.Close();
-                if (subKey3 != null)
-                    subKey3.Close();
-                if (subkey2 != null)
-                    subkey2.Close();
-                if (tmpRoot != null)
-                    tmpRoot.Close();
+                if (antennaKey != null)
+                    antennaKey.Close();
+                if (gmanagerKey != null)
+                    gmanagerKey.Close();
+                if (lantebexKey != null)
+                    lantebexKey.Close();
+                if (softwareKey != null)
+                    softwareKey.Close();
             }
         }
     }

@@ -35,11 +35,11 @@ namespace GManager
         {
             RegistryKey key = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO");
 
-            int SettingUsed = (int)key.GetValue("MaxProfile");
+            int MaxProfile = (int)key.GetValue("MaxProfile");
 
             key.Close();
 
-            return SettingUsed;
+            return MaxProfile;
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace GManager
         /// </summary>
         public int GetProfileIdByDisplayName(string ProfileDeviceName)
         {
-            int ProfileClass=0;
+            int ProfileId=0;
             int i;
             string[] strECODeviceProFile;
             RegistryKey profilekey=null;
@@ -255,14 +255,14 @@ namespace GManager
                 if (profilekey.GetValue("DisplayName").Equals(ProfileDeviceName.Trim()))
                 {
                     // Unlike GetProfileId, this cast requires ProfileId to be a DWORD.
-                    ProfileClass = (int)profilekey.GetValue("ProfileId");
+                    ProfileId = (int)profilekey.GetValue("ProfileId");
                     profilekey.Close();
                     break;
                 }
                 profilekey.Close();
             }
 
-            return ProfileClass;
+            return ProfileId;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]

@@ -133,7 +133,7 @@ namespace GManager
                                         {
                                             if (reader.GetAttribute(NameAttribute).Equals(SpecificationItem = EcoProFileClass[CurrentProfileIndex]))
                                             {
-                                                ProfileLoadDefatlt(reader.ReadSubtree(), CurrentProfileIndex);
+                                                ProfileLoadDefault(reader.ReadSubtree(), CurrentProfileIndex);
                                                 break;
                                             }
                                         } while (reader.ReadToNextSibling(ProfileNode));
@@ -159,16 +159,16 @@ namespace GManager
         /// Fills one profile slot from a Profile subtree. Defaults apply only when ProfileValid is
         /// already true for that slot, and items missing from the XML keep their current values.
         /// </summary>
-        private void ProfileLoadDefatlt(XmlReader reader, int indexOf)
+        private void ProfileLoadDefault(XmlReader reader, int profileIndex)
         {
-            if (reader.ReadToFollowing("Profile") && ProfileValid[indexOf])
+            if (reader.ReadToFollowing("Profile") && ProfileValid[profileIndex])
             {
                 // Only "1" enables U mode; a missing UmodeEn attribute throws, which the caller
                 // catches.
                 if (reader.GetAttribute("UmodeEn").Equals("1"))
-                    UModeEnabled[indexOf] = Convert.ToBoolean(bool.TrueString);
+                    UModeEnabled[profileIndex] = Convert.ToBoolean(bool.TrueString);
                 else
-                    UModeEnabled[indexOf] = Convert.ToBoolean(bool.FalseString);
+                    UModeEnabled[profileIndex] = Convert.ToBoolean(bool.FalseString);
 
                 if (reader.Read())
                 {
@@ -179,48 +179,48 @@ namespace GManager
                         if (reader.ReadToFollowing("Item"))
                         {
                             if (reader.GetAttribute("Name").Equals("BL"))
-                                Brightness[indexOf] = Convert.ToInt32(reader.GetAttribute("Setting"));
+                                Brightness[profileIndex] = Convert.ToInt32(reader.GetAttribute("Setting"));
                             else if (reader.GetAttribute("Name").Equals("BLUETOOTH"))
                             {
                                 // Cleared first so that any Setting other than "1" leaves the
                                 // switch off.
-                                Bluetooth[indexOf] = Convert.ToBoolean(bool.FalseString);
+                                Bluetooth[profileIndex] = Convert.ToBoolean(bool.FalseString);
                                 if (reader.GetAttribute("Setting").Equals("1"))
-                                    Bluetooth[indexOf] = Convert.ToBoolean(bool.TrueString);
+                                    Bluetooth[profileIndex] = Convert.ToBoolean(bool.TrueString);
                             }
                             else if (reader.GetAttribute("Name").Equals("CPU"))
-                                PowerScheme[indexOf] = Convert.ToInt32(reader.GetAttribute("Setting"));
+                                PowerScheme[profileIndex] = Convert.ToInt32(reader.GetAttribute("Setting"));
                             else if (reader.GetAttribute("Name").Equals("CPU_GUID"))
-                                VistaPowerScheme[indexOf] = Convert.ToString(reader.GetAttribute("Setting"));
+                                VistaPowerScheme[profileIndex] = Convert.ToString(reader.GetAttribute("Setting"));
                             else if (reader.GetAttribute("Name").Equals("ODD"))
                             {
-                                ODD[indexOf] = Convert.ToBoolean(bool.FalseString);
+                                ODD[profileIndex] = Convert.ToBoolean(bool.FalseString);
                                 if (reader.GetAttribute("Setting").Equals("1"))
-                                    ODD[indexOf] = Convert.ToBoolean(bool.TrueString);
+                                    ODD[profileIndex] = Convert.ToBoolean(bool.TrueString);
                             }
                             else if (reader.GetAttribute("Name").Equals("TSCREEN"))
                             {
-                                TouchScreen[indexOf] = Convert.ToBoolean(bool.FalseString);
+                                TouchScreen[profileIndex] = Convert.ToBoolean(bool.FalseString);
                                 if (reader.GetAttribute("Setting").Equals("1"))
-                                    TouchScreen[indexOf] = Convert.ToBoolean(bool.TrueString);
+                                    TouchScreen[profileIndex] = Convert.ToBoolean(bool.TrueString);
                             }
                             else if (reader.GetAttribute("Name").Equals("WLAN"))
                             {
-                                WLAN[indexOf] = Convert.ToBoolean(bool.FalseString);
+                                WLAN[profileIndex] = Convert.ToBoolean(bool.FalseString);
                                 if (reader.GetAttribute("Setting").Equals("1"))
-                                    WLAN[indexOf] = Convert.ToBoolean(bool.TrueString);
+                                    WLAN[profileIndex] = Convert.ToBoolean(bool.TrueString);
                             }
                             else if (reader.GetAttribute("Name").Equals("LAN"))
                             {
-                                LAN[indexOf] = Convert.ToBoolean(bool.FalseString);
+                                LAN[profileIndex] = Convert.ToBoolean(bool.FalseString);
                                 if (reader.GetAttribute("Setting").Equals("1"))
-                                    LAN[indexOf] = Convert.ToBoolean(bool.TrueString);
+                                    LAN[profileIndex] = Convert.ToBoolean(bool.TrueString);
                             }
                             else if (reader.GetAttribute("Name").Equals("WWAN"))
                             {
-                                WWAN[indexOf] = Convert.ToBoolean(bool.FalseString);
+                                WWAN[profileIndex] = Convert.ToBoolean(bool.FalseString);
                                 if (reader.GetAttribute("Setting").Equals("1"))
-                                    WWAN[indexOf] = Convert.ToBoolean(bool.TrueString);
+                                    WWAN[profileIndex] = Convert.ToBoolean(bool.TrueString);
                             }
                         }
                     } while (reader.Read());

@@ -45,7 +45,7 @@ namespace GManager
                 if (GPS_ShowSentence(text.Substring(0, end).Trim()))
                 {
                     GPS_ScanStatus = true;
-                    GPS_ScanTimout = 0;
+                    GPS_ScanTimeout = 0;
                     GPS_COMStatus.Text = GPS_ComAcquired_txt.Text + " (COM" + GPS_ComNum + ")";
                     GPS_Open.Text = GPS_Close_txt.Text;
                 }
@@ -54,11 +54,11 @@ namespace GManager
             GPS_Received.Length = 0;
             GPS_Received.Append(text);
 
-            if (!GPS_ScanStatus && ++GPS_ScanTimout > GPS_ScanLimit)
+            if (!GPS_ScanStatus && ++GPS_ScanTimeout > GPS_ScanLimit)
             {
                 SerialPort.Close();
                 GPS_Received.Length = 0;
-                GPS_ScanTimout = 0;
+                GPS_ScanTimeout = 0;
                 GPS_ComNum = GPS_ComNum >= GPS_LastCom ? 1 : GPS_ComNum + 1;
                 GPS_txt.Text = "Scan COM" + GPS_ComNum + "...";
                 try
@@ -69,7 +69,7 @@ namespace GManager
                 catch (Exception)
                 {
                     // No such port: the next tick's timeout moves on.
-                    GPS_ScanTimout = GPS_ScanLimit;
+                    GPS_ScanTimeout = GPS_ScanLimit;
                 }
             }
         }

@@ -63,7 +63,7 @@ namespace GManager
         int Batt_ECSpace = (int)ECSpace.Batt1;
         int GPS_ComNum = 1;
         bool GPS_ScanStatus;
-        int GPS_ScanTimout;
+        int GPS_ScanTimeout;
         /// <summary>Text read from the GPS port that does not make a whole line yet.</summary>
         StringBuilder GPS_Received = new StringBuilder();
         ManagementPath WMI_SMMPath = new ManagementPath();
@@ -100,7 +100,7 @@ namespace GManager
             WLAN_Thrd.Start();
             bFormLoad = true;
             PageIndex = (int)RefreshPage.SystemSummary;
-            ShowDynamicSystemInfomration();
+            ShowDynamicSystemInformation();
             Timer1.Enabled = true;
         }
 
@@ -119,7 +119,7 @@ namespace GManager
         }
 
         // Page1 - System information
-        private unsafe void ShowDynamicSystemInfomration()
+        private unsafe void ShowDynamicSystemInformation()
         {
             SyriLix.MemInfo mem;
             string cpu = "root\\CIMV2";

@@ -339,7 +339,7 @@ namespace GManager
         /// </summary>
         private void MT_TransBar_Scroll(object sender, EventArgs e)
         {
-            if (Module1.cj == true)
+            if (Module1.MonitorRunning == true)
             {
                 mForm.Opacity = (double)MT_TransBar.Value / 100.0;
 
@@ -356,7 +356,7 @@ namespace GManager
         private void MT_Reload_Monitor(object sender, EventArgs e)
         {
             WriteMonitorSetting();
-            if (Module1.cj == true)
+            if (Module1.MonitorRunning == true)
             {
                 mForm.ReloadObject();
             }
@@ -439,7 +439,7 @@ namespace GManager
                 key.SetValue("BGColor_G", G);
                 key.SetValue("BGColor_B", B);
                 key.Close();
-                if (Module1.cj == true)
+                if (Module1.MonitorRunning == true)
                 {
                     this.mForm.ReloadObject();
                 }
@@ -626,7 +626,7 @@ namespace GManager
             int j = 6;
             // Create graphics object for drawing
             Graphics g = Lsr_Scenario.CreateGraphics();
-            Pen blackPen = new Pen(Color.Green, 8);
+            Pen pen = new Pen(Color.Green, 8);
 
             if (Lsr_Opt_Dark.Checked)
             {
@@ -635,7 +635,7 @@ namespace GManager
                 // example 200 ends at y 27.
                 do
                 {
-                    g.DrawLine(blackPen, j, 127, j, 127 - LSObj.Dark2[i] / 2);
+                    g.DrawLine(pen, j, 127, j, 127 - LSObj.Dark2[i] / 2);
                     i++;
                     j = j + 16;
                 }
@@ -652,7 +652,7 @@ namespace GManager
                 j = 6;
                 do
                 {
-                    g.DrawLine(blackPen, j, 127, j, 127 - LSObj.Normal[i] / 2);
+                    g.DrawLine(pen, j, 127, j, 127 - LSObj.Normal[i] / 2);
                     i++;
                     j = j + 16;
                 }
@@ -667,7 +667,7 @@ namespace GManager
                 j = 6;
                 do
                 {
-                    g.DrawLine(blackPen, j, 127, j, 127 - LSObj.Bright2[i] / 2);
+                    g.DrawLine(pen, j, 127, j, 127 - LSObj.Bright2[i] / 2);
                     i++;
                     j = j + 16;
                 }
@@ -675,7 +675,7 @@ namespace GManager
                 Lsr_APText.Text = Lsr_Opt_Bright.Text;
                 LSObj.SelectMode = 4;
             }
-            blackPen.Dispose();
+            pen.Dispose();
             g.Dispose();
         }
 
@@ -731,7 +731,7 @@ namespace GManager
                 i = 1800;
             }
             key.Close();
-            if (Module1.cj == true)
+            if (Module1.MonitorRunning == true)
             {
                 // The timer is disabled before the new Interval is set and re-enabled afterwards,
                 // so it restarts with the new period. The setting is in seconds, the timer counts
@@ -887,7 +887,7 @@ namespace GManager
             try
             {
                 // The scan timeout restarts on every click.
-                GPS_ScanTimout = 0;
+                GPS_ScanTimeout = 0;
                 // A running Timer4 means a scan is in progress, so this click stops it and resets
                 // the port and texts.
                 if (Timer4.Enabled == true)

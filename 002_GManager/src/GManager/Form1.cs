@@ -36,7 +36,7 @@ namespace GManager {
 		private void ShowInformation() {
 			switch (PageIndex) {
 				case (int)RefreshPage.SystemSummary:
-					ShowDynamicSystemInfomration();
+					ShowDynamicSystemInformation();
 					break;
 				case (int)RefreshPage.Battery:
 					ShowBatteryInformation();
@@ -180,13 +180,13 @@ namespace GManager {
 					// the pass releases the previous run before the next Start.
 					netsh.Start();
 					string strNetSHMsg = netsh.StandardOutput.ReadToEnd();
-					string[] seperationone = strNetSHMsg.Split('\r');
+					string[] rows = strNetSHMsg.Split('\r');
 
 					try {
 						// Takes line index 18 of the netsh output split on carriage returns and
 						// the text after its first colon. If the output has fewer lines or no
 						// colon, the catch blanks both fields for this pass.
-						string[] RStrength = seperationone[18].Split(':');
+						string[] RStrength = rows[18].Split(':');
 						// Strips surrounding spaces and then the percent sign, so a line ending in
 						// ": 87%" leaves "87". Text that is not a whole number, such as another
 						// field's "866.7", throws here and lands in the catch as no reading.
@@ -218,15 +218,15 @@ namespace GManager {
 							// If several adapters report, the last one enumerated wins. If none
 							// report, the previous value stays in place.
 							while (mng_enum.MoveNext()) {
-								ManagementObject managementObject1 = (ManagementObject)mng_enum.Current;
-								strWLANStrength = managementObject1["Ndis80211ReceivedSignalStrength"].ToString();
+								ManagementObject managementObject = (ManagementObject)mng_enum.Current;
+								strWLANStrength = managementObject["Ndis80211ReceivedSignalStrength"].ToString();
 							}
 						}
 
 						using (ManagementObjectCollection.ManagementObjectEnumerator mng_enum = managementObjectSearcher2.Get().GetEnumerator()) {
 							while (mng_enum.MoveNext()) {
-								ManagementObject managementObject1 = (ManagementObject)mng_enum.Current;
-								strWLANStatus = managementObject1["Ndis80211WEPStatus"].ToString();
+								ManagementObject managementObject = (ManagementObject)mng_enum.Current;
+								strWLANStatus = managementObject["Ndis80211WEPStatus"].ToString();
 							}
 						}
 

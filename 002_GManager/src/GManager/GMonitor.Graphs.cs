@@ -108,7 +108,7 @@ namespace GManager
             }
             graph.Visible = shown;
             label.Visible = shown;
-            AdjustMonitorItemPostion(shown);
+            AdjustMonitorItemPosition(shown);
         }
 
         /// <summary>One new reading into each shown graph.</summary>

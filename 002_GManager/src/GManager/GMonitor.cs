@@ -16,7 +16,7 @@ namespace GManager
 	public partial class GMonitor : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Column index of the next item placed by AdjustMonitorItemPostion.
+		/// Column index of the next item placed by AdjustMonitorItemPosition.
 		/// </summary>
 		private int MICX = 0;
         /// <summary>
@@ -493,7 +493,7 @@ namespace GManager
         /// Lays monitor items out in columns of five. Each visible item moves one row down, and
         /// after the fifth the position wraps to the next column: MICY 4→5 gives MICX+1 and MICY 0.
         /// </summary>
-        private void AdjustMonitorItemPostion(bool ObjectVisible)
+        private void AdjustMonitorItemPosition(bool ObjectVisible)
         {
             if (ObjectVisible)
             { 
@@ -613,10 +613,10 @@ namespace GManager
                     {
                         // The signal row is found by fixed position 18 in the netsh output. Fewer
                         // rows or no ':' in that row throws, which lands in the catch below.
-                        string[] actMacId = rows[18].Split(':');
+                        string[] RStrength = rows[18].Split(':');
                         // Keeps only the number, e.g. " 87%" becomes "87"; other text throws. Status
                         // "0" marks a parsed reading and "1" marks no reading.
-                        strWLANStrength = Convert.ToInt32(actMacId[1].Trim(" ".ToCharArray()).Trim("%".ToCharArray()), 10).ToString();
+                        strWLANStrength = Convert.ToInt32(RStrength[1].Trim(" ".ToCharArray()).Trim("%".ToCharArray()), 10).ToString();
                         strWLANStatus = "0";
                     }
                     catch (Exception)
@@ -713,9 +713,9 @@ namespace GManager
             RAM_Free_M.SetTitle(MT_RAM_Free.Text);
             RAM_VirtualFree_M.SetTitle(MT_Virtual_RAM_Free.Text);
             WLAN_Signal_M.SetTitle(MT_WLAN.Text);
-            var t = resources as IDisposable;
-            if (t != null)
-                t.Dispose();
+            var disposable = resources as IDisposable;
+            if (disposable != null)
+                disposable.Dispose();
         }
 	}
 }

@@ -339,7 +339,7 @@ namespace GarroLor
 		/// There is nothing to release here. Subclasses can override this while Dispose() keeps the
 		/// standard pattern.
 		/// </summary>
-		protected virtual void Dispose([MarshalAs( UnmanagedType.U1)]bool e)
+		protected virtual void Dispose([MarshalAs( UnmanagedType.U1)]bool disposing)
 		{
 		}
 		public  void Dispose()

@@ -109,15 +109,15 @@ namespace SyriLix
             rm = dx.Direct3DRMCreate();
 
             // 使用 CreateDeviceFromClipper 函式來創立裝置
-            int aClientWidth = PB1.ClientRectangle.Width;
+            int clientWidth = PB1.ClientRectangle.Width;
             // The device and the viewport are both sized from the client area at this moment.
             // Later resizes of the PictureBox are not followed.
-            int bClientHeight = PB1.ClientRectangle.Height;
+            int clientHeight = PB1.ClientRectangle.Height;
             rmDevice = rm.CreateDeviceFromClipper(
                 ddClipper,
                 "IID_IDirect3DHALDevice",
-                aClientWidth,
-                bClientHeight
+                clientWidth,
+                clientHeight
             );
 
             // 設定渲染品質
@@ -138,7 +138,7 @@ namespace SyriLix
             lightFrame = rm.CreateFrame(SceneFrame);
 
             // 創立視口並設定攝影機位置
-            rmViewport = rm.CreateViewport(rmDevice, CameraFrame, 0, 0, aClientWidth, bClientHeight);
+            rmViewport = rm.CreateViewport(rmDevice, CameraFrame, 0, 0, clientWidth, clientHeight);
             // The camera sits 500 units from the scene origin. It lies well within the back
             // clipping distance of 2000 set below, so the model is not clipped.
             CameraFrame.SetPosition(SceneFrame, 0, 0, 500);

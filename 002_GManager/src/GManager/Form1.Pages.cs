@@ -37,7 +37,7 @@ namespace GManager
                 Lsr_APText.Text=Lsr_Opt_Dark.Text;
                 // SelectMode is 0, 2 or 4 for dark, normal and bright; only these three values are
                 // set here.
-                LSObj.SelectMode = 0;
+                LSObj.SelectMode = (int)LsrTable.LUX_10;
             }
             if (Lsr_Opt_Normal.Checked) {
                 DrawY=0;
@@ -46,7 +46,7 @@ namespace GManager
                     DrawY++;
                 }
                 Lsr_APText.Text=Lsr_Opt_Normal.Text;
-                LSObj.SelectMode = 2;
+                LSObj.SelectMode = (int)LsrTable.LUX_300;
             }
             if (Lsr_Opt_Bright.Checked) {
                 DrawY=0;
@@ -55,7 +55,7 @@ namespace GManager
                     DrawY++;
                 }
                 Lsr_APText.Text=Lsr_Opt_Bright.Text;
-                LSObj.SelectMode = 4;
+                LSObj.SelectMode = (int)LsrTable.LUX_1000;
             }
             LsrPen.Dispose();
             GSr.Dispose();
@@ -111,7 +111,7 @@ namespace GManager
                     Timer1.Interval = 1000;
                     Timer1.Enabled = true;
                     Timer2.Enabled = false;
-                    PageIndex = 0;
+                    PageIndex = (int)RefreshPage.SystemSummary;
                     SystemTitle.Text = "Summary";
                     PnlSummary.Visible = true;
                     SystemInfoTreeMenu.SelectedNode = SystemInfoTreeMenu.TopNode;
@@ -125,7 +125,7 @@ namespace GManager
                     Timer1.Interval = 1000;
                     Timer1.Enabled = true;
                     Timer2.Enabled = false;
-                    PageIndex = 1;
+                    PageIndex = (int)RefreshPage.Battery;
                     ShowInformation();
                     InitBatteryChargeMode();
                 }
@@ -135,7 +135,7 @@ namespace GManager
                 {
                     Timer1.Interval = 1000;
                     Timer1.Enabled = true;
-                    PageIndex = 2;
+                    PageIndex = (int)RefreshPage.Light;
                     InitLightSensor();
                     // The light sensor page polls with a second timer at 500 ms alongside the 1 s
                     // timer.

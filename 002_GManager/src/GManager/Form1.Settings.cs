@@ -641,7 +641,7 @@ namespace GManager
                 }
                 while (j < 262);
                 Lsr_APText.Text = Lsr_Opt_Dark.Text;
-                LSObj.SelectMode = 0;
+                LSObj.SelectMode = (int)LsrTable.LUX_10;
             }
 
             // These are separate ifs, so if more than one option were checked, the last one drawn
@@ -658,7 +658,7 @@ namespace GManager
                 }
                 while (j < 262);
                 Lsr_APText.Text = Lsr_Opt_Normal.Text;
-                LSObj.SelectMode = 2;
+                LSObj.SelectMode = (int)LsrTable.LUX_300;
             }
 
             if (Lsr_Opt_Bright.Checked)
@@ -673,7 +673,7 @@ namespace GManager
                 }
                 while (j < 262);
                 Lsr_APText.Text = Lsr_Opt_Bright.Text;
-                LSObj.SelectMode = 4;
+                LSObj.SelectMode = (int)LsrTable.LUX_1000;
             }
             pen.Dispose();
             g.Dispose();
@@ -792,11 +792,11 @@ namespace GManager
 
                         FileWriter.WriteLine("Build Time:" + Convert.ToString(now));
 
-                        // Bit 0x01 of register 35 gates the BATT1 read, and bit 0x10 gates BATT2.
+                        // Bit 0x01 of REG_BATT_PRESENT gates the BATT1 read, and bit 0x10 gates BATT2.
                         // The register is read again for each test.
-                        if ((ec._GetKBCRegister(35) & 0x01) == 0x01)
+                        if ((ec._GetKBCRegister(REG_BATT_PRESENT) & 0x01) == 0x01)
                         {
-                            unData16LA = ec._GetECSpace(2);
+                            unData16LA = ec._GetECSpace((byte)ECSpace.Batt1 + BATT_FCC);
                             FileWriter.WriteLine("BATT1:" + unData16LA.ToString() + "mhA");
                         }
                         else
@@ -804,9 +804,9 @@ namespace GManager
                             FileWriter.WriteLine("BATT1:Not Plug in!");
                         }
 
-                        if ((ec._GetKBCRegister(35) & 0x10) == 0x10)
+                        if ((ec._GetKBCRegister(REG_BATT_PRESENT) & 0x10) == 0x10)
                         {
-                            unData16LB = ec._GetECSpace(34);
+                            unData16LB = ec._GetECSpace((byte)ECSpace.Batt2 + BATT_FCC);
                             FileWriter.WriteLine("BATT2:" + unData16LB.ToString() + "mhA");
                         }
                         else
@@ -842,9 +842,9 @@ namespace GManager
 
                         FileWriter.WriteLine("Build Time:" + Convert.ToString(now));
 
-                        if ((ec._GetKBCRegister(35) & 0x01) == 0x01)
+                        if ((ec._GetKBCRegister(REG_BATT_PRESENT) & 0x01) == 0x01)
                         {
-                            unData16LA = ec._GetECSpace(2);                           
+                            unData16LA = ec._GetECSpace((byte)ECSpace.Batt1 + BATT_FCC);                           
                             FileWriter.WriteLine("BATT1:" + unData16LA.ToString() + "mhA");
                         }
                         else
@@ -852,9 +852,9 @@ namespace GManager
                             FileWriter.WriteLine("BATT1:-----");
                         }
 
-                        if ((ec._GetKBCRegister(35) & 0x10) == 0x10)
+                        if ((ec._GetKBCRegister(REG_BATT_PRESENT) & 0x10) == 0x10)
                         {
-                            unData16LB = ec._GetECSpace(34);
+                            unData16LB = ec._GetECSpace((byte)ECSpace.Batt2 + BATT_FCC);
                             FileWriter.WriteLine("BATT2:" + unData16LB.ToString() + "mhA");
                         }
                         else

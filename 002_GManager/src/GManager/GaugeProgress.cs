@@ -74,9 +74,9 @@ namespace GManager
             timer1.Enabled = true;
             ec = new GarroLor.KBCPort();
             Step1Gap = ec._GetBatteryPercent();
-            // Load writes 0x01 to EC command 0x47 and every accepted close writes 0xff; keep the
-            // two writes paired.
-            GarroLor.EcIf2.EcIf2CmdWrite(0x47, 0x01);
+            // Load writes 0x01 to the battery-learn command and every accepted close writes 0xff;
+            // keep the two writes paired.
+            GarroLor.EcIf2.EcIf2CmdWrite(GarroLor.KBCPort.CMD_START_BATTLEARN, 0x01);
             // A zero reading is stored as 1, so Step1Gap is never zero once loading finishes.
             if (Step1Gap == 0){ Step1Gap = 1; }
 
@@ -104,18 +104,18 @@ namespace GManager
                     DateTime now = System.DateTime.Now;
                     sw.WriteLine("Build Time:" + System.Convert.ToString(now));
 
-                    if ((ec._GetKBCRegister(0x23) & 0x01) == 0x01)    //BIF1 Battery Present?
+                    if ((ec._GetKBCRegister(Form1.REG_BATT_PRESENT) & 0x01) == 0x01)    //BIF1 Battery Present?
                     {
-                        BIF2 = ec._GetECSpace(0x02);      //BIF2 Full Charge Capacity(LSB)
+                        BIF2 = ec._GetECSpace((byte)Form1.ECSpace.Batt1 + Form1.BATT_FCC);      //BIF2 Full Charge Capacity(LSB)
                         sw.WriteLine("BATT1:" + BIF2.ToString() + "mhA");
                     }
                     else
                     {
                         sw.WriteLine("BATT1:Not Plug in!");
                     }
-                    if ((ec._GetKBCRegister(0x23) & 0x10) == 0x10)   //BAT2 Battery Present?
+                    if ((ec._GetKBCRegister(Form1.REG_BATT_PRESENT) & 0x10) == 0x10)   //BAT2 Battery Present?
                     {
-                        BIF2 = ec._GetECSpace(0x22);           //BIF2 Full Charge Capacity(LSB)
+                        BIF2 = ec._GetECSpace((byte)Form1.ECSpace.Batt2 + Form1.BATT_FCC);           //BIF2 Full Charge Capacity(LSB)
                         sw.WriteLine("BATT2:" + BIF2.ToString() + "mhA");
                     }
                     else
@@ -151,18 +151,18 @@ namespace GManager
                     DateTime now = System.DateTime.Now;
                     sw.WriteLine("Build Time:" + System.Convert.ToString(now));
 
-                    if ((ec._GetKBCRegister(0x23) & 0x01) == 0x01)    //BIF1 Battery Present?
+                    if ((ec._GetKBCRegister(Form1.REG_BATT_PRESENT) & 0x01) == 0x01)    //BIF1 Battery Present?
                     {
-                        BIF2 = ec._GetECSpace(0x02);      //BIF2 Full Charge Capacity(LSB)
+                        BIF2 = ec._GetECSpace((byte)Form1.ECSpace.Batt1 + Form1.BATT_FCC);      //BIF2 Full Charge Capacity(LSB)
                         sw.WriteLine("BATT1:" + BIF2.ToString() + "mhA");
                     }
                     else
                     {
                         sw.WriteLine("BATT1:-----");
                     }
-                    if ((ec._GetKBCRegister(0x23) & 0x10) == 0x10)    //BAT2 Battery Present?
+                    if ((ec._GetKBCRegister(Form1.REG_BATT_PRESENT) & 0x10) == 0x10)    //BAT2 Battery Present?
                     {
-                        BIF2 = ec._GetECSpace(0x22);           //BIF2 Full Charge Capacity(LSB)
+                        BIF2 = ec._GetECSpace((byte)Form1.ECSpace.Batt2 + Form1.BATT_FCC);           //BIF2 Full Charge Capacity(LSB)
                         sw.WriteLine("BATT2:" + BIF2.ToString() + "mhA");
                     }
                     else
@@ -195,7 +195,7 @@ namespace GManager
             {
                 ec._EnableBatteryLowSMI(RestoreSMIReg);
                 timer1.Enabled = false;
-                GarroLor.EcIf2.EcIf2CmdWrite(0x47, 0xff);
+                GarroLor.EcIf2.EcIf2CmdWrite(GarroLor.KBCPort.CMD_STOP_BATTLEARN, 0xff);
                 e.Cancel = false;
             }
             else
@@ -205,7 +205,7 @@ namespace GManager
                 {
                     ec._EnableBatteryLowSMI(RestoreSMIReg);
                     timer1.Enabled = false;
-                    GarroLor.EcIf2.EcIf2CmdWrite(0x47, 0xff);
+                    GarroLor.EcIf2.EcIf2CmdWrite(GarroLor.KBCPort.CMD_STOP_BATTLEARN, 0xff);
                     e.Cancel = false;
 
                     try

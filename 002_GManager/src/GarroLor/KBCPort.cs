@@ -135,13 +135,13 @@ namespace GarroLor
             // A 16-bit value is stored little-endian over two consecutive cells. For example,
             // 0x1234 at index 0x40 puts 0x34 in 0x40 and 0x12 in 0x41. The index sum is cast to
             // byte, so at index 0xFF the high byte goes to 0x00.
-            EcIf2.EcIf2EcSpaecWrite(0x86, ecIndex, (byte)value); /*low byte*/
-            EcIf2.EcIf2EcSpaecWrite(0x86, (byte)(ecIndex + 1), (byte)(value >> 8)); /*high byte*/
+            EcIf2.EcIf2EcSpaecWrite(CMD_ECRAM_WRITE, ecIndex, (byte)value); /*low byte*/
+            EcIf2.EcIf2EcSpaecWrite(CMD_ECRAM_WRITE, (byte)(ecIndex + 1), (byte)(value >> 8)); /*high byte*/
         }
         public void _SetECSpace(byte ecIndex, byte value)
         {
             // Writes one cell only and leaves the next index unchanged.
-            EcIf2.EcIf2EcSpaecWrite(0x86, ecIndex, value); /*low byte*/
+            EcIf2.EcIf2EcSpaecWrite(CMD_ECRAM_WRITE, ecIndex, value); /*low byte*/
         }
 
 

@@ -32,9 +32,9 @@ namespace SyriLix
             // sees a byte while its input buffer is still full. Port 108 takes the command byte
             // and port 104 carries the sub-command and then the value.
             _Wait_KBC_IBF(108);
-            _Outportb(108, 69);
+            _Outportb(108, GarroLor.KBCPort.CMD_CASCADE_LANTEBEX);
             _Wait_KBC_IBF(108);
-            _Outportb(104, 21);
+            _Outportb(104, GarroLor.KBCPort.CMD_WRITE_LIGHTSENSOR_CONFIG);
             _Wait_KBC_IBF(108);
             _Outportb(104, WriteData);
         }
@@ -48,9 +48,9 @@ namespace SyriLix
             // The OBF wait must finish before the read from port 104. Without it the read returns
             // stale data instead of the reply.
             _Wait_KBC_IBF(108);
-            _Outportb(108, 69);
+            _Outportb(108, GarroLor.KBCPort.CMD_CASCADE_LANTEBEX);
             _Wait_KBC_IBF(108);
-            _Outportb(104, 20);
+            _Outportb(104, GarroLor.KBCPort.CMD_READ_LIGHTSENSOR_CONFIG);
             _Wait_KBC_IBF(108);
             _Wait_KBC_OBF(108);
             return _Inportb(104);
@@ -66,9 +66,9 @@ namespace SyriLix
             // The index is sent as a data byte after the sub-command. Only one reply byte is read,
             // so the result always fits in 0-255 even though it is returned as a ushort.
             _Wait_KBC_IBF(108);
-            _Outportb(108, 69);
+            _Outportb(108, GarroLor.KBCPort.CMD_CASCADE_LANTEBEX);
             _Wait_KBC_IBF(108);
-            _Outportb(104, 22);
+            _Outportb(104, GarroLor.KBCPort.CMD_READ_LSTABLE);
             _Wait_KBC_IBF(108);
             _Outportb(104, Index);
             _Wait_KBC_OBF(108);
@@ -84,9 +84,9 @@ namespace SyriLix
             // No extra IBF wait is done after the sub-command, because the next step is a reply
             // read rather than a write. The result is a single byte widened to ushort.
             _Wait_KBC_IBF(108);
-            _Outportb(108, 69);
+            _Outportb(108, GarroLor.KBCPort.CMD_CASCADE_LANTEBEX);
             _Wait_KBC_IBF(108);
-            _Outportb(104, 23);
+            _Outportb(104, GarroLor.KBCPort.CMD_READ_LIGHTSENSOR_LUX);
             _Wait_KBC_OBF(108);
             return _Inportb(104);
         }

@@ -112,52 +112,50 @@ internal class Module1
 
     /// <summary>
     /// Fills the buffer through GlobalMemoryStatus and returns the available physical memory in KB.
-    /// Byte offset 12 is dwAvailPhys in MEMORYSTATUS, and the right shift by 10 divides by 1024, so
-    /// 2147483648 bytes becomes 2097152.
+    /// The right shift by 10 divides by 1024, so 2147483648 bytes becomes 2097152.
     /// </summary>
     internal unsafe static uint GetPhysFree(SyriLix.MemInfo* memInfo)
     {
-        GlobalMemoryStatus((_MEMORYSTATUS*)memInfo);
-        return *(uint*)((byte*)memInfo + 12) >> 10;
+        GlobalMemoryStatus(&memInfo->Status);
+        return memInfo->Status.dwAvailPhys >> 10;
     }
 
     /// <summary>
-    /// Returns dwMemoryLoad (offset 4), which is a percentage from 0 to 100 and is not scaled.
+    /// Returns dwMemoryLoad, which is a percentage from 0 to 100 and is not scaled.
     /// </summary>
     internal unsafe static uint GetMemoryLoad(SyriLix.MemInfo* memInfo)
     {
-        GlobalMemoryStatus((_MEMORYSTATUS*)memInfo);
-        return *(uint*)((byte*)memInfo + 4);
+        GlobalMemoryStatus(&memInfo->Status);
+        return memInfo->Status.dwMemoryLoad;
     }
 
     /// <summary>
-    /// Offset 8 is dwTotalPhys. The value is converted from bytes to KB, the same as the other
-    /// sizes here.
+    /// dwTotalPhys, converted from bytes to KB, the same as the other sizes here.
     /// </summary>
     internal unsafe static uint GetPhysTotal(SyriLix.MemInfo* memInfo)
     {
-        GlobalMemoryStatus((_MEMORYSTATUS*)memInfo);
-        return *(uint*)((byte*)memInfo + 8) >> 10;
+        GlobalMemoryStatus(&memInfo->Status);
+        return memInfo->Status.dwTotalPhys >> 10;
     }
 
     /// <summary>
-    /// Offset 28 is dwAvailVirtual, converted to KB. Every getter refreshes the whole buffer, so
+    /// dwAvailVirtual, converted to KB. Every getter refreshes the whole buffer, so
     /// values read by separate calls can come from different moments.
     /// </summary>
     internal unsafe static uint GetVirtualFree(SyriLix.MemInfo* memInfo)
     {
-        GlobalMemoryStatus((_MEMORYSTATUS*)memInfo);
-        return *(uint*)((byte*)memInfo + 28) >> 10;
+        GlobalMemoryStatus(&memInfo->Status);
+        return memInfo->Status.dwAvailVirtual >> 10;
     }
 
     /// <summary>
-    /// Offset 24 is dwTotalVirtual, converted to KB. The fields are 32-bit, so any figure above 4
+    /// dwTotalVirtual, converted to KB. The fields are 32-bit, so any figure above 4
     /// GB cannot be represented before the shift.
     /// </summary>
     internal unsafe static uint GetVirtualTotal(SyriLix.MemInfo* memInfo)
     {
-        GlobalMemoryStatus((_MEMORYSTATUS*)memInfo);
-        return *(uint*)((byte*)memInfo + 24) >> 10;
+        GlobalMemoryStatus(&memInfo->Status);
+        return memInfo->Status.dwTotalVirtual >> 10;
     }
 }
 

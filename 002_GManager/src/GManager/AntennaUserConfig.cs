@@ -95,8 +95,6 @@ namespace GManager
             RegistryKey gmanagerKey = null;
             RegistryKey antennaKey = null;
 
-            Exception error2;
-
             try
             {
                 softwareKey = Registry.LocalMachine.CreateSubKey("SOFTWARE");
@@ -122,8 +120,7 @@ namespace GManager
             }
             catch (Exception ex)
             {
-                error2 = ex;
-                MessageBox.Show(error2.ToString());
+                MessageBox.Show(ex.ToString());
 
 
                 // The fields keep their values; the caller only sees false.

@@ -200,7 +200,7 @@ namespace GManager
                 profilekey = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO\\" + strECODeviceProFile[i].Trim());
                 if (Convert.ToInt32(profilekey.GetValue("ProfileId")) == ProfileID)
                 {
-                    ProfileClass = strECODeviceProFile[i].ToString().Trim();
+                    ProfileClass = strECODeviceProFile[i].Trim();
                     profilekey.Close();
                     break;
                 }
@@ -227,7 +227,7 @@ namespace GManager
                 profilekey = Registry.LocalMachine.OpenSubKey("SoftWare\\LANTEBEX\\ECO\\" + strECODeviceProFile[i].Trim());
                 if (profilekey.GetValue("DisplayName").Equals(ProfileDeviceName.Trim()))
                 {
-                    ProfileClass = strECODeviceProFile[i].ToString().Trim();
+                    ProfileClass = strECODeviceProFile[i].Trim();
                     profilekey.Close();
                     break;
                 }

@@ -52,7 +52,7 @@ namespace GManager
 
         public ECOUserConfig()
         {
-            DefaultFile = string.Format(Application.StartupPath + @"\ECO.XML");
+            DefaultFile = Application.StartupPath + @"\ECO.XML";
         }
 
         /// <summary>
@@ -98,15 +98,12 @@ namespace GManager
         public void GetEcoProfileDefault(string model, int CurrentProfileIndex)
         {
             XmlReader reader = null;
-            string ModelItem;
-            string SpecificationItem;
-            string ECOVersionItem;
-            string RootNode = string.Format("ECO");
-            string ECOVersionAttribute = string.Format("VER");
-            string ConfigNode = string.Format("Config");
-            string ModelAttribute = string.Format("Model");
-            string ProfileNode = string.Format("Profile");
-            string NameAttribute = string.Format("Name");
+            string RootNode = "ECO";
+            string ECOVersionAttribute = "VER";
+            string ConfigNode = "Config";
+            string ModelAttribute = "Model";
+            string ProfileNode = "Profile";
+            string NameAttribute = "Name";
 
             try
             {
@@ -115,9 +112,8 @@ namespace GManager
                 reader.MoveToContent();
                 if (reader.Name.Equals(RootNode))
                 {
-                    // The assignment inside the call only records the value being compared;
-                    // another version means nothing is loaded.
-                    if (reader.GetAttribute(ECOVersionAttribute).Equals(ECOVersionItem = "1.0"))
+                    // Another version means nothing is loaded.
+                    if (reader.GetAttribute(ECOVersionAttribute).Equals("1.0"))
                     {
                         if (reader.ReadToDescendant(ConfigNode))
                         {
@@ -125,13 +121,13 @@ namespace GManager
                             {
                                 // Only the first Config whose Model matches is searched; the break
                                 // ends the search even if no Profile matched.
-                                if (reader.GetAttribute(ModelAttribute).Equals(ModelItem = model))
+                                if (reader.GetAttribute(ModelAttribute).Equals(model))
                                 {
                                     if (reader.ReadToDescendant(ProfileNode))
                                     {
                                         do
                                         {
-                                            if (reader.GetAttribute(NameAttribute).Equals(SpecificationItem = EcoProFileClass[CurrentProfileIndex]))
+                                            if (reader.GetAttribute(NameAttribute).Equals(EcoProFileClass[CurrentProfileIndex]))
                                             {
                                                 ProfileLoadDefault(reader.ReadSubtree(), CurrentProfileIndex);
                                                 break;
@@ -151,7 +147,7 @@ namespace GManager
             {
                 if (reader != null)
                     reader.Close();
-                MessageBox.Show(string.Format("{0}", ex.Message));
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -166,9 +162,9 @@ namespace GManager
                 // Only "1" enables U mode; a missing UmodeEn attribute throws, which the caller
                 // catches.
                 if (reader.GetAttribute("UmodeEn").Equals("1"))
-                    UModeEnabled[profileIndex] = Convert.ToBoolean(bool.TrueString);
+                    UModeEnabled[profileIndex] = true;
                 else
-                    UModeEnabled[profileIndex] = Convert.ToBoolean(bool.FalseString);
+                    UModeEnabled[profileIndex] = false;
 
                 if (reader.Read())
                 {
@@ -184,43 +180,43 @@ namespace GManager
                             {
                                 // Cleared first so that any Setting other than "1" leaves the
                                 // switch off.
-                                Bluetooth[profileIndex] = Convert.ToBoolean(bool.FalseString);
+                                Bluetooth[profileIndex] = false;
                                 if (reader.GetAttribute("Setting").Equals("1"))
-                                    Bluetooth[profileIndex] = Convert.ToBoolean(bool.TrueString);
+                                    Bluetooth[profileIndex] = true;
                             }
                             else if (reader.GetAttribute("Name").Equals("CPU"))
                                 PowerScheme[profileIndex] = Convert.ToInt32(reader.GetAttribute("Setting"));
                             else if (reader.GetAttribute("Name").Equals("CPU_GUID"))
-                                VistaPowerScheme[profileIndex] = Convert.ToString(reader.GetAttribute("Setting"));
+                                VistaPowerScheme[profileIndex] = reader.GetAttribute("Setting");
                             else if (reader.GetAttribute("Name").Equals("ODD"))
                             {
-                                ODD[profileIndex] = Convert.ToBoolean(bool.FalseString);
+                                ODD[profileIndex] = false;
                                 if (reader.GetAttribute("Setting").Equals("1"))
-                                    ODD[profileIndex] = Convert.ToBoolean(bool.TrueString);
+                                    ODD[profileIndex] = true;
                             }
                             else if (reader.GetAttribute("Name").Equals("TSCREEN"))
                             {
-                                TouchScreen[profileIndex] = Convert.ToBoolean(bool.FalseString);
+                                TouchScreen[profileIndex] = false;
                                 if (reader.GetAttribute("Setting").Equals("1"))
-                                    TouchScreen[profileIndex] = Convert.ToBoolean(bool.TrueString);
+                                    TouchScreen[profileIndex] = true;
                             }
                             else if (reader.GetAttribute("Name").Equals("WLAN"))
                             {
-                                WLAN[profileIndex] = Convert.ToBoolean(bool.FalseString);
+                                WLAN[profileIndex] = false;
                                 if (reader.GetAttribute("Setting").Equals("1"))
-                                    WLAN[profileIndex] = Convert.ToBoolean(bool.TrueString);
+                                    WLAN[profileIndex] = true;
                             }
                             else if (reader.GetAttribute("Name").Equals("LAN"))
                             {
-                                LAN[profileIndex] = Convert.ToBoolean(bool.FalseString);
+                                LAN[profileIndex] = false;
                                 if (reader.GetAttribute("Setting").Equals("1"))
-                                    LAN[profileIndex] = Convert.ToBoolean(bool.TrueString);
+                                    LAN[profileIndex] = true;
                             }
                             else if (reader.GetAttribute("Name").Equals("WWAN"))
                             {
-                                WWAN[profileIndex] = Convert.ToBoolean(bool.FalseString);
+                                WWAN[profileIndex] = false;
                                 if (reader.GetAttribute("Setting").Equals("1"))
-                                    WWAN[profileIndex] = Convert.ToBoolean(bool.TrueString);
+                                    WWAN[profileIndex] = true;
                             }
                         }
                     } while (reader.Read());

@@ -192,14 +192,11 @@ namespace GManager
         // Page10 - Antenna - Start
         private void InitAntennaPage()
         {
-            // The config is a class instance shared with cAntennaConfig, so setting the flag
-            // through either name marks the same object.
-            AntennaUserConfig TmpAntennaConfig = cAntennaConfig;
-            if (TmpAntennaConfig.Antenna_init == false)
+            if (cAntennaConfig.Antenna_init == false)
             {
                 // When the registry read fails the controls are left untouched and the init flag
                 // stays false, so the read is retried on the next visit.
-                if (!TmpAntennaConfig.GetSettingUsed())
+                if (!cAntennaConfig.GetSettingUsed())
                 {
                     MessageBox.Show("Antenna init Registry is fail!");
                     return;
@@ -242,12 +239,11 @@ namespace GManager
         // Page9 - Ignition - Start
         private void InitIgnitionPage()
         {
-            IgnitionUserConfig TmpIgnitionConfig = cIgnConfig;
             int TmpIgnSec;
 
-            if (TmpIgnitionConfig.Ign_init == false)
+            if (cIgnConfig.Ign_init == false)
             {
-                if (!TmpIgnitionConfig.GetSettingUsed())
+                if (!cIgnConfig.GetSettingUsed())
                 {
                     MessageBox.Show("Ignition Registry can't find!");
                     return;
@@ -353,10 +349,9 @@ namespace GManager
         // Page8 - MIC - Start
         private void InitMICPage()
         {
-            MICUserConfig TmpMICConfig = cMICConfig;
-            if (TmpMICConfig.MIC_init == false)
+            if (cMICConfig.MIC_init == false)
             {
-                if (!TmpMICConfig.GetSettingUsed())
+                if (!cMICConfig.GetSettingUsed())
                 {
                     MessageBox.Show("MIC Registry can't find!");
                     return;
@@ -412,10 +407,9 @@ namespace GManager
             // The scheme object and list are built once; later calls keep the existing list.
             if (cPowerScheme == null)
             {
-                PowerScheme TmpPowerScheme = new PowerScheme();
-                cPowerScheme = TmpPowerScheme;
+                cPowerScheme = new PowerScheme();
 
-                string[] PowerSchemeName = TmpPowerScheme.EnumPwrShemes();
+                string[] PowerSchemeName = cPowerScheme.EnumPwrShemes();
                 Eco_PowerScheme_list.Items.Clear();
                 Eco_PowerScheme_list.Items.AddRange(PowerSchemeName);
             }
@@ -425,17 +419,15 @@ namespace GManager
         {
             if (vPowerScheme == null)
             {
-                PowerShemeVistaClass TmpPowerScheme = new PowerShemeVistaClass();
-                vPowerScheme = TmpPowerScheme;
+                vPowerScheme = new PowerShemeVistaClass();
 
-                string[] PowerSchemeName = TmpPowerScheme.GetPowerSchemeEnum();
+                string[] PowerSchemeName = vPowerScheme.GetPowerSchemeEnum();
                 Eco_PowerScheme_list.Items.Clear();
                 Eco_PowerScheme_list.Items.AddRange(PowerSchemeName);
             }
         }
         private void InitECOPage()
         {
-            ECOUserConfig TmpEcoConfig = UserEcoConfig;
             ECORegistry TmpEcoRegistry = new ECORegistry();
             int MaxProfile;
             int TempIndex;
@@ -445,7 +437,7 @@ namespace GManager
 
             // The whole page is read from the registry only once; WriteECOSetting clears ECO_init
             // when saving from another page so the next visit reloads.
-            if (TmpEcoConfig.ECO_init == false)
+            if (UserEcoConfig.ECO_init == false)
             {
                 // Get Brightness Max Value
                 if ((ModuleName.Equals("B300")) || (ModuleName.Equals("E100")))
@@ -473,7 +465,7 @@ namespace GManager
                 CurrentProfileID = TmpEcoRegistry.GetSettingUsed();
                 // The per-profile arrays are sized here, so this must run before the loop below
                 // writes entries 0..MaxProfile-1.
-                TmpEcoConfig.GetEcoArrayMem(MaxProfile);
+                UserEcoConfig.GetEcoArrayMem(MaxProfile);
                 // InitPowerSchemeList
                 if (OSVersion.Equals("6"))
                 {
@@ -491,57 +483,57 @@ namespace GManager
                 for (int i = 0; i < MaxProfile; i++)
                 {
                 TmpProfileClass = TmpEcoRegistry.GetProfileClass(i);
-                TmpEcoConfig.Eco_ProfileID[i] = TmpEcoRegistry.GetProfileId(TmpProfileClass);
-                TmpEcoConfig.EcoProFileClass[i] = TmpProfileClass;
-                TmpEcoConfig.ProfileValid[i] = TmpEcoRegistry.GetProfileValid(TmpProfileClass);
-                TmpEcoConfig.DeviceName[i] = TmpEcoRegistry.GetProfileDisplayName(TmpProfileClass);
-                TmpEcoConfig.ReadOnly[i] = TmpEcoRegistry.GetProfileReadOnly(TmpProfileClass);
-                TmpEcoConfig.UModeValid[i] = TmpEcoRegistry.GetProfileUModeValid(TmpProfileClass);
-                TmpEcoConfig.UModeEnabled[i] = TmpEcoRegistry.GetProfileUModeEnabled(TmpProfileClass);
+                UserEcoConfig.Eco_ProfileID[i] = TmpEcoRegistry.GetProfileId(TmpProfileClass);
+                UserEcoConfig.EcoProFileClass[i] = TmpProfileClass;
+                UserEcoConfig.ProfileValid[i] = TmpEcoRegistry.GetProfileValid(TmpProfileClass);
+                UserEcoConfig.DeviceName[i] = TmpEcoRegistry.GetProfileDisplayName(TmpProfileClass);
+                UserEcoConfig.ReadOnly[i] = TmpEcoRegistry.GetProfileReadOnly(TmpProfileClass);
+                UserEcoConfig.UModeValid[i] = TmpEcoRegistry.GetProfileUModeValid(TmpProfileClass);
+                UserEcoConfig.UModeEnabled[i] = TmpEcoRegistry.GetProfileUModeEnabled(TmpProfileClass);
 
                 // Get Current Setting [Start]
-                TmpEcoConfig.WWAN[i] = TmpEcoRegistry.GetECOProFileItemSettingStatus(TmpProfileClass, "WWAN");
-                TmpEcoConfig.Bluetooth[i] = TmpEcoRegistry.GetECOProFileItemSettingStatus(TmpProfileClass, "Bluetooth");
-                TmpEcoConfig.TouchScreen[i] = TmpEcoRegistry.GetECOProFileItemSettingStatus(TmpProfileClass, "TSCREEN");
-                TmpEcoConfig.WLAN[i] = TmpEcoRegistry.GetECOProFileItemSettingStatus(TmpProfileClass, "WLAN");
-                TmpEcoConfig.LAN[i] = TmpEcoRegistry.GetECOProFileItemSettingStatus(TmpProfileClass, "LAN");
-                TmpEcoConfig.ODD[i] = TmpEcoRegistry.GetECOProFileItemSettingStatus(TmpProfileClass, "ODD");
+                UserEcoConfig.WWAN[i] = TmpEcoRegistry.GetECOProFileItemSettingStatus(TmpProfileClass, "WWAN");
+                UserEcoConfig.Bluetooth[i] = TmpEcoRegistry.GetECOProFileItemSettingStatus(TmpProfileClass, "Bluetooth");
+                UserEcoConfig.TouchScreen[i] = TmpEcoRegistry.GetECOProFileItemSettingStatus(TmpProfileClass, "TSCREEN");
+                UserEcoConfig.WLAN[i] = TmpEcoRegistry.GetECOProFileItemSettingStatus(TmpProfileClass, "WLAN");
+                UserEcoConfig.LAN[i] = TmpEcoRegistry.GetECOProFileItemSettingStatus(TmpProfileClass, "LAN");
+                UserEcoConfig.ODD[i] = TmpEcoRegistry.GetECOProFileItemSettingStatus(TmpProfileClass, "ODD");
                 if (OSVersion.Equals("6"))
                 {
                     // Vista->Power Scheme
-                    TmpEcoConfig.VistaPowerScheme[i] = TmpEcoRegistry.GetVistaSettingGuidValue(TmpProfileClass, "CPU");
+                    UserEcoConfig.VistaPowerScheme[i] = TmpEcoRegistry.GetVistaSettingGuidValue(TmpProfileClass, "CPU");
                 }
                 else
                 {
                     // XP->Power Scheme
-                    TmpEcoConfig.PowerScheme[i] = TmpEcoRegistry.GetECOProFileItemSettingValue(TmpProfileClass, "CPU");
+                    UserEcoConfig.PowerScheme[i] = TmpEcoRegistry.GetECOProFileItemSettingValue(TmpProfileClass, "CPU");
                 }
-                TmpEcoConfig.Brightness[i] = TmpEcoRegistry.GetECOProFileItemSettingValue(TmpProfileClass, "BL");
+                UserEcoConfig.Brightness[i] = TmpEcoRegistry.GetECOProFileItemSettingValue(TmpProfileClass, "BL");
                 // Get Current Setting [End]
 
                 // Get User Define [Start]
-                TmpEcoConfig.WWAN_Valid[i] = TmpEcoRegistry.GetECOProFileItemValidStatus(TmpProfileClass, "WWAN");
-                TmpEcoConfig.Bluetooth_Valid[i] = TmpEcoRegistry.GetECOProFileItemValidStatus(TmpProfileClass, "Bluetooth");
-                TmpEcoConfig.TouchScreen_Valid[i] = TmpEcoRegistry.GetECOProFileItemValidStatus(TmpProfileClass, "TSCREEN");
-                TmpEcoConfig.WLAN_Valid[i] = TmpEcoRegistry.GetECOProFileItemValidStatus(TmpProfileClass, "WLAN");
-                TmpEcoConfig.LAN_Valid[i] = TmpEcoRegistry.GetECOProFileItemValidStatus(TmpProfileClass, "LAN");
-                TmpEcoConfig.ODD_Valid[i] = TmpEcoRegistry.GetECOProFileItemValidStatus(TmpProfileClass, "ODD");
-                TmpEcoConfig.PowerScheme_Valid[i] = TmpEcoRegistry.GetECOProFileItemValidStatus(TmpProfileClass, "CPU");
-                TmpEcoConfig.Brightness_Valid[i] = TmpEcoRegistry.GetECOProFileItemValidStatus(TmpProfileClass, "BL");
+                UserEcoConfig.WWAN_Valid[i] = TmpEcoRegistry.GetECOProFileItemValidStatus(TmpProfileClass, "WWAN");
+                UserEcoConfig.Bluetooth_Valid[i] = TmpEcoRegistry.GetECOProFileItemValidStatus(TmpProfileClass, "Bluetooth");
+                UserEcoConfig.TouchScreen_Valid[i] = TmpEcoRegistry.GetECOProFileItemValidStatus(TmpProfileClass, "TSCREEN");
+                UserEcoConfig.WLAN_Valid[i] = TmpEcoRegistry.GetECOProFileItemValidStatus(TmpProfileClass, "WLAN");
+                UserEcoConfig.LAN_Valid[i] = TmpEcoRegistry.GetECOProFileItemValidStatus(TmpProfileClass, "LAN");
+                UserEcoConfig.ODD_Valid[i] = TmpEcoRegistry.GetECOProFileItemValidStatus(TmpProfileClass, "ODD");
+                UserEcoConfig.PowerScheme_Valid[i] = TmpEcoRegistry.GetECOProFileItemValidStatus(TmpProfileClass, "CPU");
+                UserEcoConfig.Brightness_Valid[i] = TmpEcoRegistry.GetECOProFileItemValidStatus(TmpProfileClass, "BL");
 
                 if (TmpEcoRegistry.GetProfileValid(TmpProfileClass))
                 {
                     // Add Profile to Front
-                    Eco_Profile.Items.Add(TmpEcoConfig.DeviceName[i]);
+                    Eco_Profile.Items.Add(UserEcoConfig.DeviceName[i]);
                     // CurrentProfileID is a registry index (i), while TempIndex counts only valid
                     // profiles shown in the list, so the two differ once an invalid profile is
                     // skipped.
                     if (i == CurrentProfileID)
                     {
                         Eco_Profile.SetSelected(TempIndex, true);
-                        ShowEcoProfileLabel(TmpEcoConfig.DeviceName[i]);
-                        SetECOItemStatus(CurrentProfileID, TmpEcoConfig.ReadOnly[i]);
-                        TmpEcoConfig.CurrentProFileID = CurrentProfileID;
+                        ShowEcoProfileLabel(UserEcoConfig.DeviceName[i]);
+                        SetECOItemStatus(CurrentProfileID, UserEcoConfig.ReadOnly[i]);
+                        UserEcoConfig.CurrentProFileID = CurrentProfileID;
                     }
                     TempIndex += 1;
                 }
@@ -556,11 +548,11 @@ namespace GManager
                     // MaxProfile.
                     DefaultProFileID = TmpEcoRegistry.GetProfileIdByDisplayName((string)Eco_Profile.Items[0]);
                     Eco_Profile.SetSelected(0, true);
-                    ShowEcoProfileLabel(TmpEcoConfig.DeviceName[DefaultProFileID]);
-                    SetECOItemStatus(DefaultProFileID, TmpEcoConfig.ReadOnly[DefaultProFileID]);
-                    TmpEcoConfig.CurrentProFileID = DefaultProFileID;
+                    ShowEcoProfileLabel(UserEcoConfig.DeviceName[DefaultProFileID]);
+                    SetECOItemStatus(DefaultProFileID, UserEcoConfig.ReadOnly[DefaultProFileID]);
+                    UserEcoConfig.CurrentProFileID = DefaultProFileID;
                 }
-                TmpEcoConfig.ECO_init = true;
+                UserEcoConfig.ECO_init = true;
             }
         }
         /// <summary>
@@ -784,8 +776,7 @@ namespace GManager
         }
         private void WriteECOSetting()
         {
-            ECOUserConfig TmpEcoConfig = UserEcoConfig;
-            if (TmpEcoConfig.ECO_init)
+            if (UserEcoConfig.ECO_init)
             {
                 int i;
                 RegistryKey Parent;
@@ -801,20 +792,20 @@ namespace GManager
                 // same key.
                 for (i = 0; i < UserEcoConfig.Eco_ProfileID.Length; i++)
                 {
-                    if (TmpEcoConfig.ProfileValid[i])
+                    if (UserEcoConfig.ProfileValid[i])
                     {
-                        WriteECOSettingItem(TmpEcoConfig.EcoProFileClass[i], TmpEcoConfig.WWAN[i], "WWAN");
-                        WriteECOSettingItem(TmpEcoConfig.EcoProFileClass[i], TmpEcoConfig.Bluetooth[i], "Bluetooth");
-                        WriteECOSettingItem(TmpEcoConfig.EcoProFileClass[i], TmpEcoConfig.WLAN[i], "WLAN");
-                        WriteECOSettingItem(TmpEcoConfig.EcoProFileClass[i], TmpEcoConfig.LAN[i], "LAN");
-                        WriteECOSettingItem(TmpEcoConfig.EcoProFileClass[i], TmpEcoConfig.TouchScreen[i], "TSCREEN");
-                        WriteECOSettingItem(TmpEcoConfig.EcoProFileClass[i], TmpEcoConfig.ODD[i], "ODD");
-                        WriteECOSettingItem(TmpEcoConfig.EcoProFileClass[i], TmpEcoConfig.PowerScheme[i], "CPU");
-                        WriteECOSettingItem(TmpEcoConfig.EcoProFileClass[i], TmpEcoConfig.Brightness[i], "BL");
-                        WriteECOSettingUMode(TmpEcoConfig.EcoProFileClass[i], TmpEcoConfig.UModeEnabled[i], TmpEcoConfig.UModeValid[i]);
+                        WriteECOSettingItem(UserEcoConfig.EcoProFileClass[i], UserEcoConfig.WWAN[i], "WWAN");
+                        WriteECOSettingItem(UserEcoConfig.EcoProFileClass[i], UserEcoConfig.Bluetooth[i], "Bluetooth");
+                        WriteECOSettingItem(UserEcoConfig.EcoProFileClass[i], UserEcoConfig.WLAN[i], "WLAN");
+                        WriteECOSettingItem(UserEcoConfig.EcoProFileClass[i], UserEcoConfig.LAN[i], "LAN");
+                        WriteECOSettingItem(UserEcoConfig.EcoProFileClass[i], UserEcoConfig.TouchScreen[i], "TSCREEN");
+                        WriteECOSettingItem(UserEcoConfig.EcoProFileClass[i], UserEcoConfig.ODD[i], "ODD");
+                        WriteECOSettingItem(UserEcoConfig.EcoProFileClass[i], UserEcoConfig.PowerScheme[i], "CPU");
+                        WriteECOSettingItem(UserEcoConfig.EcoProFileClass[i], UserEcoConfig.Brightness[i], "BL");
+                        WriteECOSettingUMode(UserEcoConfig.EcoProFileClass[i], UserEcoConfig.UModeEnabled[i], UserEcoConfig.UModeValid[i]);
                         if (OSVersion.Equals("6"))
                         {
-                            WriteECOSettingVPS(TmpEcoConfig.EcoProFileClass[i], TmpEcoConfig.VistaPowerScheme[i], "CPU");
+                            WriteECOSettingVPS(UserEcoConfig.EcoProFileClass[i], UserEcoConfig.VistaPowerScheme[i], "CPU");
                         }
                     }
                 }
@@ -906,7 +897,7 @@ namespace GManager
             ShowEcoProfileLabel(Eco_Profile.SelectedItem.ToString().Trim());
             for (Index = 0; Index < UserEcoConfig.Eco_ProfileID.Length; Index++)
             {
-                if (Eco_Profile.SelectedItem.ToString().Trim().Equals(UserEcoConfig.DeviceName[Index].ToString().Trim()))
+                if (Eco_Profile.SelectedItem.ToString().Trim().Equals(UserEcoConfig.DeviceName[Index].Trim()))
                 {
                     break;
                 }

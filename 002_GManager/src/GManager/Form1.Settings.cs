@@ -24,9 +24,8 @@ namespace GManager
             // default button, and declining reverts the checkbox.
             if(Eco_UMode.Checked)
             {
-                UltraPWRConfirm fmUltraPWRConfirm=new UltraPWRConfirm();
-                mUltraPWRConfirm=fmUltraPWRConfirm;
-                if (fmUltraPWRConfirm.ShowDialog() == DialogResult.Yes)
+                mUltraPWRConfirm=new UltraPWRConfirm();
+                if (mUltraPWRConfirm.ShowDialog() == DialogResult.Yes)
                 {
                     Eco_WWAN_Panel.Enabled = false;
                     Eco_Bluetooth_Panel.Enabled = false;
@@ -182,7 +181,7 @@ namespace GManager
                 // BGNull is stored inverted relative to the checkbox: a true BGNull means the
                 // "request background" box is unchecked. WriteMonitorSetting applies the same
                 // inversion, so both sides must change together.
-                MT_RequestBG.Checked = (Boolean)(Convert.ToBoolean(key.GetValue("BGNull")) ? false : true);
+                MT_RequestBG.Checked = !Convert.ToBoolean(key.GetValue("BGNull"));
                 System.Drawing.Color c = Color.FromArgb(Convert.ToInt32(key.GetValue("BGColor_R")),
                                                         Convert.ToInt32(key.GetValue("BGColor_G")),
                                                         Convert.ToInt32(key.GetValue("BGColor_B")));
@@ -309,7 +308,7 @@ namespace GManager
             key.SetValue("TopMost", MT_TopMost.Checked);
             // Inverted on purpose to match the read in ReadMonitorSetting, where BGNull true
             // leaves MT_RequestBG unchecked.
-            key.SetValue("BGNull", (Boolean)(MT_RequestBG.Checked ? false : true));
+            key.SetValue("BGNull", !MT_RequestBG.Checked);
             key.SetValue("Transparency", MT_TransBar.Value);
 
             // Reverse of the table in ReadMonitorSetting. With no selection (index -1), no
@@ -575,22 +574,22 @@ namespace GManager
             this.Eco_WWAN_Ena.Checked = UserEcoConfig.WWAN[i];
             // Both radio buttons of each pair are set explicitly so the pair never shows both
             // unchecked after defaults load.
-            this.Eco_WWAN_Dis.Checked = (Boolean)(this.Eco_WWAN_Ena.Checked ? false : true);
+            this.Eco_WWAN_Dis.Checked = !this.Eco_WWAN_Ena.Checked;
 
             this.Eco_Bluetooth_Ena.Checked = UserEcoConfig.Bluetooth[i];
-            this.Eco_Bluetooth_Dis.Checked = (Boolean)(this.Eco_Bluetooth_Ena.Checked ? false : true);
+            this.Eco_Bluetooth_Dis.Checked = !this.Eco_Bluetooth_Ena.Checked;
 
             this.Eco_TouchScreen_Ena.Checked = UserEcoConfig.TouchScreen[i];
-            this.Eco_TouchScreen_Dis.Checked = (Boolean)(this.Eco_TouchScreen_Ena.Checked ? false : true);
+            this.Eco_TouchScreen_Dis.Checked = !this.Eco_TouchScreen_Ena.Checked;
 
             this.Eco_WLAN_Ena.Checked = UserEcoConfig.WLAN[i];
-            this.Eco_WLAN_Dis.Checked = (Boolean)(this.Eco_WLAN_Ena.Checked ? false : true);
+            this.Eco_WLAN_Dis.Checked = !this.Eco_WLAN_Ena.Checked;
 
             this.Eco_LAN_Ena.Checked = UserEcoConfig.LAN[i];
-            this.Eco_LAN_Dis.Checked = (Boolean)(this.Eco_LAN_Ena.Checked ? false : true);
+            this.Eco_LAN_Dis.Checked = !this.Eco_LAN_Ena.Checked;
 
             this.Eco_ODD_Ena.Checked = UserEcoConfig.ODD[i];
-            this.Eco_ODD_Dis.Checked = (Boolean)(this.Eco_ODD_Ena.Checked ? false : true);
+            this.Eco_ODD_Dis.Checked = !this.Eco_ODD_Ena.Checked;
 
 
             // Update the Vista PowerScheme index from the UserEcoConfig related the Current Profile
@@ -827,7 +826,7 @@ namespace GManager
                         // Dispose after Close is harmless, and it also releases the writer if a
                         // write above threw.
                         if (FileWriter != null)                        
-                            ((IDisposable)FileWriter).Dispose();                        
+                            FileWriter.Dispose();                        
                     }
                 }
                 else
@@ -871,7 +870,7 @@ namespace GManager
                     finally
                     {
                         if (FileWriter != null)
-                            ((IDisposable)FileWriter).Dispose();
+                            FileWriter.Dispose();
                     }
                 }
             }

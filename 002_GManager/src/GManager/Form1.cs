@@ -101,17 +101,15 @@ namespace GManager {
 				// TopMost is held for the lifetime of both modal dialogs and cleared afterwards,
 				// whichever dialog result occurs.
 				TopMost = true;
-				GaugeProgress t; GaugeConfirm c = new GaugeConfirm();
 				// The dialogs are kept in fields so other code in the form can reach them while
 				// they are modal.
-				mGaugeConfirm = c;
-				if (c.ShowDialog() == DialogResult.Yes) {
-					t = new GaugeProgress();
-					mGaugeProgress = t;
-					t.ShowDialog();
-					t.Dispose();
+				mGaugeConfirm = new GaugeConfirm();
+				if (mGaugeConfirm.ShowDialog() == DialogResult.Yes) {
+					mGaugeProgress = new GaugeProgress();
+					mGaugeProgress.ShowDialog();
+					mGaugeProgress.Dispose();
 				}
-				c.Dispose();
+				mGaugeConfirm.Dispose();
 				TopMost = false;
 			}
 		}
@@ -190,7 +188,7 @@ namespace GManager {
 						// Strips surrounding spaces and then the percent sign, so a line ending in
 						// ": 87%" leaves "87". Text that is not a whole number, such as another
 						// field's "866.7", throws here and lands in the catch as no reading.
-						strWLANStrength = Convert.ToInt32(RStrength[1].Trim(new char[1] { ' ' }).Trim(new char[1] { '%' }), 10).ToString();
+						strWLANStrength = Convert.ToInt32(RStrength[1].Trim(' ').Trim('%'), 10).ToString();
 						strWLANStatus = "0";
 
 					} catch (Exception) {

@@ -616,7 +616,7 @@ namespace GManager
                         string[] RStrength = rows[18].Split(':');
                         // Keeps only the number, e.g. " 87%" becomes "87"; other text throws. Status
                         // "0" marks a parsed reading and "1" marks no reading.
-                        strWLANStrength = Convert.ToInt32(RStrength[1].Trim(" ".ToCharArray()).Trim("%".ToCharArray()), 10).ToString();
+                        strWLANStrength = Convert.ToInt32(RStrength[1].Trim(' ').Trim('%'), 10).ToString();
                         strWLANStatus = "0";
                     }
                     catch (Exception)

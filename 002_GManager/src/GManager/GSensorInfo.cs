@@ -58,18 +58,14 @@ namespace GManager
         /// <returns></returns>
         public int Now_G_Value()
         {
-            int Now_X,Now_Y,Now_Z;
             // Integer math truncates toward zero at each step, e.g. raw 228 gives (100 * 240) /
             // 800 = 30, and raw 125 gives -720 / 800 = 0.
-            int Old_X = (Now_X_Value - 128) * 240 / 800;
-            Now_X = Old_X;
-            int Old_Y = (Now_Y_Value - 128) * 240 / 800;
-            Now_Y = Old_Y;
-            int Old_Z = (Now_Z_Value - 128) * 240 / 800;
-            Now_Z = Old_Z;
+            int Now_X = (Now_X_Value - 128) * 240 / 800;
+            int Now_Y = (Now_Y_Value - 128) * 240 / 800;
+            int Now_Z = (Now_Z_Value - 128) * 240 / 800;
             // The sum of squares is never negative, and the root is truncated, e.g. axes 30, 0, 0
             // give 30.
-            return (int)Math.Sqrt((double)((Old_Y * Now_Y) + (Old_X * Now_X) + (Now_Z * Old_Z)));//取得平方根
+            return (int)Math.Sqrt((Now_Y * Now_Y) + (Now_X * Now_X) + (Now_Z * Now_Z));//取得平方根
         }
         /// <summary>
         /// 返回传入参数G值
@@ -77,13 +73,10 @@ namespace GManager
         /// <returns></returns>
         public int  G_Value(int x,int y,int z)
         {
-            double Old_Z, Old_Y;
-            double Old_X = (double)x;
-            Old_Y = (double)y;
-            Old_Z = (double)z;
+            double X = x, Y = y, Z = z;
             // Takes values that are already scaled, and squares them as double so large inputs do
             // not overflow int.
-            return (int)Math.Sqrt((Old_Y * Old_Y) + (Old_X * Old_X) + (Old_Z * Old_Z));//取得平方根
+            return (int)Math.Sqrt((Y * Y) + (X * X) + (Z * Z));//取得平方根
         }
         /// <summary>
         /// 返回当前的X值
@@ -144,15 +137,11 @@ namespace GManager
         /// <returns></returns>
         public float Get_fValue_Now_G()
         {
-            float Now_X,Now_Y,Now_Z;
-            float Old_X = (float)(((Now_X_Value * 16d) - 2048d) / 800d);
-            Now_X = Old_X;
-            float Old_Y = (float)(((Now_Y_Value * 16d) - 2048d) / 800d);
-            Now_Y = Old_Y;
-            float Old_Z = (float)(((Now_Z_Value * 16d) - 2048d) / 800d);
-            Now_Z = Old_Z;
+            float Now_X = (float)(((Now_X_Value * 16d) - 2048d) / 800d);
+            float Now_Y = (float)(((Now_Y_Value * 16d) - 2048d) / 800d);
+            float Now_Z = (float)(((Now_Z_Value * 16d) - 2048d) / 800d);
             // Also caches the result in NowG for the max and min tracking.
-            NowG = (float)Math.Sqrt(((double)Old_Y * Now_Y) + ((double)Old_X * Now_X) + ((double)Now_Z * Old_Z));//取得平方根
+            NowG = (float)Math.Sqrt(((double)Now_Y * Now_Y) + ((double)Now_X * Now_X) + ((double)Now_Z * Now_Z));//取得平方根
             return NowG;
         }
         /// <summary>
@@ -200,10 +189,6 @@ namespace GManager
 
 
         #region IDisposable 成员
-        private  void ff()
-        {
-        }
-
         /// <summary>
         /// This class holds nothing to release.
         /// </summary>

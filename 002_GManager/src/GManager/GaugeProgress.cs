@@ -137,7 +137,7 @@ namespace GManager
                 finally
                 {
                     if (sw != null)
-                        ((IDisposable)sw).Dispose();
+                        sw.Dispose();
                 }
             }
             else
@@ -180,7 +180,7 @@ namespace GManager
                 finally
                 {
                     if (sw != null)
-                        ((IDisposable)sw).Dispose();
+                        sw.Dispose();
                 }
             }
 

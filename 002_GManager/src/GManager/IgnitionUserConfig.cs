@@ -17,7 +17,6 @@ namespace GManager
         public bool GetSettingUsed()
         {
             RegistryKey key = null;
-            System.Exception regEx = null;
 
             try
             {
@@ -29,8 +28,7 @@ namespace GManager
             }
             catch (System.Exception ex)
             {
-                regEx = ex;
-                MessageBox.Show(regEx.ToString());
+                MessageBox.Show(ex.ToString());
                 return false;
             }
         }
@@ -39,7 +37,6 @@ namespace GManager
         public bool WriteSettingUsed()
         {
             RegistryKey key = null;
-            System.Exception regEx = null;
 
             try
             {
@@ -51,8 +48,7 @@ namespace GManager
             }
             catch (System.Exception ex)
             {
-                regEx = ex;
-                MessageBox.Show(regEx.ToString());
+                MessageBox.Show(ex.ToString());
                 return false;
             }
         }

@@ -24,7 +24,6 @@ namespace GManager
         public bool GetSettingUsed()
         {
             RegistryKey key = null;
-            System.Exception regEx = null;
 
             try
             {
@@ -35,8 +34,7 @@ namespace GManager
             }
             catch (System.Exception ex)
             {
-                regEx = ex;
-                MessageBox.Show(regEx.ToString());
+                MessageBox.Show(ex.ToString());
                 return false;
             }
         }
@@ -49,7 +47,6 @@ namespace GManager
         public bool WriteSettingUsed()
         {
             RegistryKey key = null;
-            System.Exception regEx = null;
 
             try
             {
@@ -60,8 +57,7 @@ namespace GManager
             }
             catch (System.Exception ex)
             {
-                regEx = ex;
-                MessageBox.Show(regEx.ToString());
+                MessageBox.Show(ex.ToString());
                 return false;
             }
         }
